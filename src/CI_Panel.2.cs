@@ -1,0 +1,756 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+using ArtTechnology.ArtDAQ;
+using CommonUtility;
+
+
+namespace CIPanel
+{
+    public partial class CI_Panel : UserControl
+    {
+        /// <summary>
+        /// 修改通道操作
+        /// </summary>
+        /// <param name="oldChannelNames"></param>
+        public void ModifyChannel_Delegate(List<string> oldChannelNames)
+        {
+            if (oldChannelNames.Count == 0)
+            {
+                MessageBox.Show("无可调整通道");
+                return;
+            }
+            List<string> taskNames = new List<string>();
+            List<DeviceAttribute> deviceAttributesList = new List<DeviceAttribute>();
+            GetProDeviceNameList(out taskNames, out deviceAttributesList);
+            m_ModifyChanFrm = new ModifyChannelToTaskForm(8, taskNames,m_channelNames,deviceAttributesList);
+            m_ModifyChanFrm.ModifyChannelNamesDelegate += ModifyChannelNamesToList;
+            m_ModifyChanFrm.ChannelType = m_channelType;
+            m_ModifyChanFrm.SetOldChannelName(oldChannelNames);
+            m_ModifyChanFrm.UpdateControl();
+            m_ModifyChanFrm.Show();
+        }
+        /// <summary>
+        /// 选中通道操作
+        /// </summary>
+        /// <param name="channelName"></param>
+        public void SelectChannel_Delegate(List<string> channelName)
+        {
+        }
+        /// <summary>
+        /// 添加新通道操作
+        /// </summary>
+        /// <param name="newNames"></param>
+        public void AddNewChannelNamesToList(List<string> newNames)
+        {
+           if(m_sampling)
+            {
+                m_channelChanged = true;
+            }
+            List<string> oldNames = new List<string>();
+
+            m_channelNames.Clear();
+            m_channelNames.Add(newNames[0]);
+
+            TaskTypeChangeConfig();
+            InitSampleParam();
+            GetChannelNamesList();
+            m_ChanOperationFrm.AddNewChannel(m_channelAnotherNames, m_channelNames, m_DevType, m_channelNames, 0);
+        }
+        private void ReNameChannel_Delegate(string newName)
+        { 
+        }
+        public void ModifyChannelNamesToList(List<string> oldNames, List<string> newNames)
+        {
+            if (AddChannelFlag)
+            {
+                AddNewChannelNamesToList(newNames);
+                AddChannelFlag = false;
+                return;
+            }
+            if (null != oldNames && null != newNames)
+            {
+                if (oldNames.Count != newNames.Count)
+                {
+                    return;
+                }
+                List<int> ChannelIndex = new List<int>();
+
+                m_ChannelConfig.channelName = newNames[0];
+                m_ChannelConfig.channelAnotherName = m_str;
+                for (int i = 0; i < m_deviceNames.Count; i++)
+                {
+                    string temp11 = m_deviceNames[i].Substring(0, m_deviceNames[i].IndexOf("("));
+                    if (temp11 == newNames[0].Substring(0, newNames[0].IndexOf("/")))
+                    {
+                        m_ChannelConfig.devTypeChannel = m_deviceNames[i].Substring(m_deviceNames[i].IndexOf("(") + 1, m_deviceNames[i].IndexOf(")") - m_deviceNames[i].IndexOf("(") - 1);
+                    }
+                }
+            }
+            GetChannelNamesList();
+
+            m_ChanOperationFrm.AddNewChannel(m_channelAnotherNames, m_channelNames, m_DevType, m_channelNames, 0);
+
+            if (oldNames[0].Substring(0, oldNames[0].IndexOf("/")) != newNames[0].Substring(0, newNames[0].IndexOf("/")))
+            {
+                m_channelNames = newNames;
+                m_ChannelConfig.channelName = newNames[0];
+            }
+
+            if (m_sampling)
+            {
+                m_channelChanged = true;
+            }
+        }
+        private void GetChannelNamesList()
+        { 
+            m_channelAnotherNames.Clear();
+            m_channelNames.Clear();
+            m_DevType.Clear();
+
+            m_channelAnotherNames.Add(m_ChannelConfig.channelAnotherName);
+            m_channelNames.Add(m_ChannelConfig.channelName);
+            m_DevType.Add(m_ChannelConfig.devTypeChannel);
+        }
+        private void DeleteChannels(List<string> channelNames)
+        {
+            if (m_sampling)
+            {
+                m_channelChanged = true;
+            }
+            m_channelNames.Clear();
+            m_channelNameIndex = 0;
+        }
+        private void TaskTypeChangeConfig()
+        {
+            m_ChannelConfig = new CI_ChannelConfig_Paras();
+            string[] temp = new string[DataArray_textBoxArray.Dimension];
+            DataArray_textBoxArray.SetValues(temp);
+          
+            switch (m_str)
+            {
+                           
+                case "边沿计数":
+                    picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.边沿计数);
+                  
+                    
+                    m_channelType = 8;
+                   
+                    text0_label.Text = "计数值";
+                    DataArray_textBoxArray1.Visible = false;
+                    text1_label.Visible = false;
+                    ShowSubPanels(3);
+
+                    counterEdge_comboBox.SelectedIndex = 0;
+                    initValue_textBox.Text = "0";
+                    counterDir_comboBox.SelectedIndex = 0;
+                    m_ChannelConfig.countEdgeParam.bEnable = true;
+                    m_ChannelConfig.countEdgeParam.initVal = 0;
+                    m_ChannelConfig.countEdgeParam.countEdge = CICountEdgesActiveEdge.Rising;
+                    m_ChannelConfig.countEdgeParam.countDir = CICountEdgesCountDirection.Down;
+                 
+                    break;
+                case "频率":
+                    picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.频率测量);
+                   
+                    m_channelType = 9;
+                    
+                    text0_label.Text = "频率";
+                    DataArray_textBoxArray1.Visible = false;
+                    text1_label.Visible = false;
+                    ShowSubPanels(0);
+
+
+                    maxVal_freq_textBox.Text = "2000000";
+                    minVal_freq_textBox.Text = "0.1";
+                    unit_freq_comboBox.SelectedIndex = 0;
+                    startEdge_freq_comboBox.SelectedIndex = 0;
+                    measTime_freq_textBox.Text = "0.001";
+                    measType_freq_comboBox.SelectedIndex = 0;
+
+                    m_ChannelConfig.freqParam.bEnable = true;
+                    m_ChannelConfig.freqParam.maxVal = 2000000.0;
+                    m_ChannelConfig.freqParam.units = CIFrequencyUnits.Hertz;
+                    m_ChannelConfig.freqParam.minVal = 0.1;
+                    m_ChannelConfig.freqParam.startEdge = CIFrequencyStartingEdge.Rising;
+                    m_ChannelConfig.freqParam.measTime = 0.001;
+                    m_ChannelConfig.freqParam.measMethod = CIFrequencyMeasurementMethod.Low_Frequency_1_Counter;
+                    m_ChannelConfig.freqParam.divisor = 4;
+                   
+                    break;
+                case "脉冲宽度":
+                    picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.脉冲宽度测量);
+                    
+                    m_channelType = 13;
+                    
+                    text0_label.Text = "高电平时间";
+                    DataArray_textBoxArray1.Visible = true;
+                    text1_label.Visible = true;
+                    text1_label.Text = "低电平时间";
+                    ShowSubPanels(5);
+
+                    maxValue_pulseWidth_textBox.Text = "10";
+                    minValue_pulseWidth_textBox.Text = "0.000001";
+                    unit_pulseWidth_comboBox.SelectedIndex = 0;
+
+                    m_ChannelConfig.pulseParam.bEnable = true;
+                    m_ChannelConfig.pulseParam.maxVal = 10.0;
+                    m_ChannelConfig.pulseParam.minVal = 0.000001;
+                    m_ChannelConfig.pulseParam.unit = CIPulseTimeUnits.Seconds;
+                   
+                    break;
+                case "线位置":
+                    picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.线位置测量);
+                  
+                    m_channelType = 14;
+                 
+                    text0_label.Text = "线位置";
+                    DataArray_textBoxArray1.Visible = false;
+                    text1_label.Visible = false;
+                    ShowSubPanels(1);
+
+                    initPosition_line_textBox.Text = "0";
+
+                    interval_line_textBox.Text = "0.0001";
+                    unit_line_comboBox.SelectedIndex = 0;
+
+                    zEnable_line_checkBox.Checked = false;
+                    initValue_line_textBox.Text = "0";
+                    phase_line_comboBox.SelectedIndex = 0;
+                    encoderType_line_comboBox.SelectedIndex = 0;
+                    
+                    m_ChannelConfig.lineEncoderParam.bEnable = true;
+                    m_ChannelConfig.lineEncoderParam.initialPos = 0;
+                    m_ChannelConfig.lineEncoderParam.distPerPulse = 0.001;
+                    m_ChannelConfig.lineEncoderParam.unit = CILinearEncoderUnits.Meters;
+                    m_ChannelConfig.lineEncoderParam.ZiEnable = 0;
+                    m_ChannelConfig.lineEncoderParam.ZidxVal = 0;
+                    m_ChannelConfig.lineEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.AHighBHigh;
+                    m_ChannelConfig.lineEncoderParam.encodingType = CIEncoderDecodingType.X1;
+                    break;
+                case "角度位置":
+                    m_channelType = 15;
+                    picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.角度测量);
+                    
+                   
+                    text0_label.Text = "角位置";
+                    DataArray_textBoxArray1.Visible = false;
+                    text1_label.Visible = false;
+                    ShowSubPanels(4);
+
+                    pulsePerRev_Ang_textBox.Text = "24";
+                    initAngle_Ang_textBox.Text = "0";
+                    angUnit_Ang_comboBox.SelectedIndex = 0;
+                    zenable_ang_checkBox.Checked = false;
+                    zValue_Ang_textBox.Text = "0";
+                    zPhase_Ang_comboBox.SelectedIndex = 0;
+                    decodingType_Ang_comboBox.SelectedIndex = 0;
+
+                    m_ChannelConfig.angEncoderParam.bEnable = true;
+                    m_ChannelConfig.angEncoderParam.encodingType = CIEncoderDecodingType.X1;
+                    m_ChannelConfig.angEncoderParam.initAngle = 0;
+                    m_ChannelConfig.angEncoderParam.pulsePerRev = 24;
+                    m_ChannelConfig.angEncoderParam.unit = CIAngularEncoderUnits.Degrees;
+                    m_ChannelConfig.angEncoderParam.ZiEnable = 0;
+                    m_ChannelConfig.angEncoderParam.ZidxVal = 0;
+                    m_ChannelConfig.angEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.AHighBHigh;
+
+                    break;
+                case "两边沿间隔":
+                    picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.两边沿间隔测量);
+                   
+                    m_channelType = 12;
+                    
+                    text0_label.Text = "间隔时间";
+                    DataArray_textBoxArray1.Visible = false;
+                    text1_label.Visible = false;
+                    ShowSubPanels(6);
+
+
+                    maxValue_twoEdge_textBox.Text = "10";
+                    minValue_twoEdge_textBox.Text = "0.000001";
+                    unit_twoEdge_comboBox.SelectedIndex = 0;
+                    Edge1_comboBox.SelectedIndex = 0;
+                    Edge2_comboBox.SelectedIndex = 0;
+
+                    m_ChannelConfig.twoEdgeSepParam.bEnable = true;
+                    m_ChannelConfig.twoEdgeSepParam.maxVal = 10;
+                    m_ChannelConfig.twoEdgeSepParam.minVal = 0.000001;
+                    m_ChannelConfig.twoEdgeSepParam.unit = CITwoEdgeSeparationUnits.Seconds;
+                    m_ChannelConfig.twoEdgeSepParam.edge1 = CITwoEdgeSeparationFirstEdge.Rising;
+                    m_ChannelConfig.twoEdgeSepParam.edge2 = CITwoEdgeSeparationSecondEdge.Rising;
+
+                    break;
+                case "半周期":
+                    picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.半周期测量);
+                    
+                    m_channelType = 11;
+                  
+                    text0_label.Text = "半周期";
+                    DataArray_textBoxArray1.Visible = false;
+                    text1_label.Visible = false;
+                    ShowSubPanels(2);
+
+                    maxValue_semi_textBox.Text = "10";
+                    minValue_semi_textBox.Text = "0.000001";
+                    unit_semi_comboBox.SelectedIndex = 0;
+                    
+                    m_ChannelConfig.semiperiodParam.bEnable = true;
+                    m_ChannelConfig.semiperiodParam.maxVal = 10;
+                    m_ChannelConfig.semiperiodParam.minVal = 0.000001;
+                    m_ChannelConfig.semiperiodParam.unit = CISemiPeriodUnits.Seconds;
+                    break;
+            }
+        }
+        private void InitSampleParam()
+        {
+            int i = 0;
+            //找到相应设备的在所有设备中的序号
+
+            for (i = 0; i < m_deviceNames.Count; i++)
+            {
+                if (m_channelNames[0].Substring(0, m_channelNames[0].IndexOf("/")) == m_deviceNames[i].Substring(0, m_deviceNames[i].IndexOf("(")))
+                {
+                    m_deviceID = i;
+                }
+            }
+            m_ChannelConfig.channelName = m_channelNames[0];
+            m_ChannelConfig.channelAnotherName = m_str;
+            m_ChannelConfig.devTypeChannel =m_deviceNames[m_deviceID].Substring(m_deviceNames[m_deviceID].IndexOf("(") + 1, m_deviceNames[m_deviceID].IndexOf(")") - m_deviceNames[m_deviceID].IndexOf("(") - 1);
+           
+            sampleMode_comboBox.Items.Clear();
+            sampleMode_comboBox.Items.Add("1采样(按要求)");
+            string[] temp1 = new string[2] { "N采样", "连续采样" };
+            for (i = 0; i < temp1.Length; i++)
+            {
+                if (((long)m_deviceAttribute[m_deviceID].nSampleMode[4] & (1 << i)) == (1 << i))
+                {
+                    sampleMode_comboBox.Items.Add(temp1[i]);
+                }
+            }
+            sampleMode_comboBox.SelectedIndex = 0;
+
+            m_sampParam.sampleMode = SampleQuantityMode.OneSample;
+            textBox_samplelen.Enabled =false;
+            textBox_samplerate.Enabled = false;
+            sampClk_comboBox.Enabled = false;
+            clockType_comboBox.Visible = false;
+            sampEdge_comboBox.Enabled =false;
+            numericUpDown_timeout.Enabled = false;
+            
+
+
+            m_sampParam.sampleRate = Convert.ToDouble(textBox_samplerate.Text);
+            m_sampParam.samplePerChan = Convert.ToInt32(textBox_samplelen.Text);         
+            RefreshClockSource();
+
+            sampClk_comboBox.SelectedIndex = 0;
+            m_sampParam.clkSource = "/" + m_deviceNames[m_deviceID].Substring(0, m_deviceNames[m_deviceID].IndexOf("(")) + "/" + sampClk_comboBox.Text;
+
+            m_sampParam.edge = SampleClockActiveEdge.Rising;
+            m_sampParam.timeout = 10.0;
+            m_sampParam.clkType = 0;
+
+        }
+        private void RefreshClockSource()
+        {
+            string[] values = new string[] { "PFI", "PXITrig","RTSI" };
+            int[] valuesIndex = new int[] { 5, 7, 11 };
+            for (int i = 0; i < 3; i++)
+            {
+                if (((long)m_deviceAttribute[m_deviceID].nSupportTerm & (1 << valuesIndex[i])) == (1 << valuesIndex[i]))
+                {
+                    switch (i)
+                    {
+                        case 0:
+                            for (int alllen = 0; alllen < m_deviceAttribute[m_deviceID].iPFINum; alllen++)
+                            {
+                                sampClk_comboBox.Items.Add("PFI" + alllen.ToString());
+                            }
+                            break;
+                        case 1:
+                            sampClk_comboBox.Items.Add("PXITrig");
+                            break;                    
+                        case 2:
+                            for (int alllen = 0; alllen < 8; alllen++)
+                            {
+                                sampClk_comboBox.Items.Add("RTSI" + alllen.ToString());
+                            }
+                            break;                    
+                    }
+                }
+            }
+        }
+        private void AngEncoderCtrl_TextChanged(object sender, EventArgs e)
+        {
+            m_channelChanged = true;
+            for (int i = 0; i < m_angEncoderCtr.Length; i++)
+            {
+                if (sender.Equals(m_angEncoderCtr[i]))
+                {
+                    switch (i)
+                    {
+                        case 0:
+                            m_ChannelConfig.angEncoderParam.pulsePerRev = Convert.ToUInt32(pulsePerRev_Ang_textBox.Text);
+                            break;
+                        case 1:
+                            m_ChannelConfig.angEncoderParam.initAngle = Convert.ToDouble(initAngle_Ang_textBox.Text);
+
+                            break;
+                        case 2:
+                            switch (angUnit_Ang_comboBox.SelectedIndex)
+                            {
+
+                                case 0:
+                                    m_ChannelConfig.angEncoderParam.unit = CIAngularEncoderUnits.Degrees;
+                                    break;
+                                case 1:
+                                    m_ChannelConfig.angEncoderParam.unit = CIAngularEncoderUnits.Rad;
+                                    break;
+                                case 2:
+                                    m_ChannelConfig.angEncoderParam.unit = CIAngularEncoderUnits.Ticks;
+                                    break;
+                            }
+                            break;
+                        case 3:
+                            m_ChannelConfig.angEncoderParam.ZidxVal = Convert.ToDouble(zValue_Ang_textBox.Text);
+                            break;
+                        case 4:
+                            switch (zPhase_Ang_comboBox.SelectedIndex)
+                            {
+                                case 0:
+                                    m_ChannelConfig.angEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.AHighBHigh;
+                                    break;
+                                case 1:
+                                    m_ChannelConfig.angEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.AHighBLow;
+                                    break;
+                                case 2:
+                                    m_ChannelConfig.angEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.ALowBHigh;
+                                    break;
+                                case 3:
+                                    m_ChannelConfig.angEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.ALowBLow;
+                                    break;
+                            }
+                            break;
+                        case 5:
+                            switch (decodingType_Ang_comboBox.SelectedIndex)
+                            {
+                                case 0:
+                                    m_ChannelConfig.angEncoderParam.encodingType = CIEncoderDecodingType.X1;
+                                    break;
+                                case 1:
+                                    m_ChannelConfig.angEncoderParam.encodingType = CIEncoderDecodingType.X2;
+                                    break;
+                                case 2:
+                                    m_ChannelConfig.angEncoderParam.encodingType = CIEncoderDecodingType.X4;
+                                    break;
+                                case 3:
+                                    m_ChannelConfig.angEncoderParam.encodingType = CIEncoderDecodingType.TwoPulse;
+                                    break;
+
+                            }
+                            break;
+                    }
+                    break;
+                }
+            }
+        }
+        private void LineEncoderCtrl_TextChanged(object sender, EventArgs e)
+        {
+            if (m_sampling)
+            {
+                m_channelChanged = true;
+            }
+            for (int i = 0; i < m_lineEncoderCtr.Length; i++)
+            {
+                if (sender.Equals(m_lineEncoderCtr[i]))
+                {
+                    switch (i)
+                    {
+                        case 0:
+                            m_ChannelConfig.lineEncoderParam.initialPos = Convert.ToDouble(initPosition_line_textBox.Text);
+                            break;
+                        case 1:
+                            m_ChannelConfig.lineEncoderParam.distPerPulse = Convert.ToDouble(interval_line_textBox.Text);
+                            break;
+                        case 2:
+                            switch (unit_line_comboBox.SelectedIndex)
+                            {
+                                case 0:
+                                    m_ChannelConfig.lineEncoderParam.unit = CILinearEncoderUnits.Meters;
+                                    break;
+                                case 1:
+                                    m_ChannelConfig.lineEncoderParam.unit = CILinearEncoderUnits.Inches;
+                                    break;
+                                case 2:
+                                    m_ChannelConfig.lineEncoderParam.unit = CILinearEncoderUnits.Ticks;
+                                    break;
+                            }
+                            break;
+                        case 3:
+                            m_ChannelConfig.lineEncoderParam.ZidxVal = Convert.ToDouble(initValue_line_textBox.Text);
+                            break;
+                        case 4:
+                            switch (phase_line_comboBox.SelectedIndex)
+                            {
+                                case 0:
+                                    m_ChannelConfig.lineEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.AHighBHigh;
+                                    break;
+                                case 1:
+                                    m_ChannelConfig.lineEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.AHighBLow;
+                                    break;
+                                case 2:
+                                    m_ChannelConfig.lineEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.ALowBHigh;
+                                    break;
+                                case 3:
+                                    m_ChannelConfig.lineEncoderParam.ZiIndexPhase = CIEncoderZIndexPhase.ALowBLow;
+                                    break;
+                            }
+                            break;
+                        case 5:
+                            switch (encoderType_line_comboBox.SelectedIndex)
+                            {
+                                case 0:
+                                    m_ChannelConfig.lineEncoderParam.encodingType = CIEncoderDecodingType.X1;
+                                    break;
+                                case 1:
+                                    m_ChannelConfig.lineEncoderParam.encodingType = CIEncoderDecodingType.X2;
+                                    break;
+                                case 2:
+                                    m_ChannelConfig.lineEncoderParam.encodingType = CIEncoderDecodingType.X4;
+                                    break;
+                                case 3:
+                                    m_ChannelConfig.lineEncoderParam.encodingType = CIEncoderDecodingType.TwoPulse;
+                                    break;
+                            }
+                            break;
+                    }
+                    break;
+                }
+            }
+        }
+        private void TwoEdgeCtrl_TextChanged(object sender, EventArgs e)
+        {
+            if(m_sampling)
+            {
+                m_channelChanged = true;
+            }
+
+            for (int i = 0; i < m_lineEncoderCtr.Length; i++)
+            {
+                if (sender.Equals(m_lineEncoderCtr[i]))
+                {
+                    switch (i)
+                    {
+                        case 0:
+                            m_ChannelConfig.twoEdgeSepParam.maxVal = Convert.ToDouble(maxValue_twoEdge_textBox.Text);
+                            break;
+                        case 1:
+                            m_ChannelConfig.twoEdgeSepParam.minVal = Convert.ToDouble(minValue_twoEdge_textBox.Text);
+                            break;
+                        case 2:
+                            m_ChannelConfig.twoEdgeSepParam.unit = unit_twoEdge_comboBox.SelectedIndex == 0 ? CITwoEdgeSeparationUnits.Seconds : CITwoEdgeSeparationUnits.Ticks;
+                            break;
+                        case 3:
+                            m_ChannelConfig.twoEdgeSepParam.edge1 = Edge1_comboBox.SelectedIndex == 0 ? CITwoEdgeSeparationFirstEdge.Rising : CITwoEdgeSeparationFirstEdge.Falling;
+                            break;
+                        case 4:
+                            m_ChannelConfig.twoEdgeSepParam.edge2 = Edge2_comboBox.SelectedIndex == 0 ? CITwoEdgeSeparationSecondEdge.Rising : CITwoEdgeSeparationSecondEdge.Falling;
+                            break;
+                    }
+                    break;
+                }
+            }
+        }
+        private void SemiPeriodCtrl_TextChanged(object sender, EventArgs e)
+        {
+            if (m_sampling)
+            {
+                m_channelChanged = true;
+            }
+
+            for (int i = 0; i < m_lineEncoderCtr.Length; i++)
+            {
+                if (sender.Equals(m_semiPeriodCtr[i]))
+                {
+                    switch (i)
+                    {
+                        case 0:
+                            m_ChannelConfig.semiperiodParam.maxVal = Convert.ToDouble(maxValue_semi_textBox.Text);
+                            break;
+                        case 1:
+                            m_ChannelConfig.semiperiodParam.minVal = Convert.ToDouble(minValue_semi_textBox.Text);
+                            break;
+                        case 2:
+                            m_ChannelConfig.semiperiodParam.unit = unit_semi_comboBox.SelectedIndex == 0 ? CISemiPeriodUnits.Seconds : CISemiPeriodUnits.Ticks;
+                            break;
+                    }
+                    break;
+                }
+            }
+        }
+        private void CountEdgeCtrl_TextChanged(object sender, EventArgs e)
+        {
+            if (m_sampling)
+            {
+                m_channelChanged = true;
+            }
+
+            for (int i = 0; i < m_countEdgeCtr.Length; i++)
+            {
+                if (sender.Equals(m_countEdgeCtr[i]))
+                {
+                    switch (i)
+                    {
+                        case 0:
+                            m_ChannelConfig.countEdgeParam.countEdge = counterEdge_comboBox.SelectedIndex == 0 ? CICountEdgesActiveEdge.Rising : CICountEdgesActiveEdge.Falling;
+                            break;
+                        case 1:
+                            m_ChannelConfig.countEdgeParam.initVal = Convert.ToUInt32(initValue_textBox.Text);
+                            break;
+                        case 2:
+                            switch (counterDir_comboBox.SelectedIndex)
+                            {
+                                case 0:
+                                    m_ChannelConfig.countEdgeParam.countDir = CICountEdgesCountDirection.Down;
+                                    break;
+                                case 1:
+                                    m_ChannelConfig.countEdgeParam.countDir = CICountEdgesCountDirection.Up;
+                                    break;
+                                case 2:
+                                    m_ChannelConfig.countEdgeParam.countDir = CICountEdgesCountDirection.ExternallyControlled;
+                                    break;
+                            }
+                            break;
+                      
+                    }
+                    break;
+                }
+            }
+        }
+        private void FreqCtrl_TextChanged(object sender, EventArgs e)
+        {
+            if (m_sampling)
+            {
+                m_channelChanged = true;
+            }
+            
+            for (int i = 0; i < m_freqCtr.Length; i++)
+            {
+                if (sender.Equals(m_freqCtr[i]))
+                {
+                    switch (i)
+                    {
+                        case 0:
+                            m_ChannelConfig.freqParam.maxVal = Convert.ToDouble(maxVal_freq_textBox.Text);
+                            break;
+                        case 1:
+                            m_ChannelConfig.freqParam.minVal = Convert.ToDouble(minVal_freq_textBox.Text);
+                            break;
+                        case 2:
+                            m_ChannelConfig.freqParam.units = unit_freq_comboBox.SelectedIndex == 0 ? CIFrequencyUnits.Hertz : CIFrequencyUnits.Ticks;
+                            break;
+                        case 3:
+                            m_ChannelConfig.freqParam.startEdge = startEdge_freq_comboBox.SelectedIndex == 0 ? CIFrequencyStartingEdge.Rising : CIFrequencyStartingEdge.Falling;
+                            break;
+                        case 4:
+                            m_ChannelConfig.freqParam.measTime = Convert.ToDouble(measTime_freq_textBox.Text);
+                            break;
+                        case 5:
+                            switch (measType_freq_comboBox.SelectedIndex)
+                            {
+                                case 0:
+                                    m_ChannelConfig.freqParam.measMethod = CIFrequencyMeasurementMethod.Low_Frequency_1_Counter;
+                                    divisor_textBox.Enabled = false;
+                                    measTime_freq_textBox.Enabled = false;
+                                    break;
+                                case 1:
+                                    m_ChannelConfig.freqParam.measMethod = CIFrequencyMeasurementMethod.High_Frequency_2_Counters;
+                                    measTime_freq_textBox.Enabled = true;
+                                    divisor_textBox.Enabled = false;
+                                    break;
+                                case 2:
+                                    m_ChannelConfig.freqParam.measMethod = CIFrequencyMeasurementMethod.Large_Range_2_Counters;
+                                    measTime_freq_textBox.Enabled = false;
+                                    divisor_textBox.Enabled = this.Enabled;
+                                    break;
+                            }
+                            break;
+                        case 6:
+                            m_ChannelConfig.freqParam.divisor = Convert.ToUInt32(divisor_textBox.Text);
+                            break;
+                    }
+                    break;
+                }
+            }
+        }
+        private void PulseWidthCtrl_TextChanged(object sender, EventArgs e)
+        {
+            m_channelChanged = true;
+            for (int i = 0; i < m_pulseWidthCtr.Length; i++)
+            {
+                if (sender.Equals(m_pulseWidthCtr[i]))
+                {
+                    switch (i)
+                    {
+                        case 0:
+                            m_ChannelConfig.pulseParam.maxVal = Convert.ToDouble(maxValue_pulseWidth_textBox.Text);
+                            break;
+                        case 1:
+                            m_ChannelConfig.pulseParam.minVal = Convert.ToDouble(minValue_pulseWidth_textBox.Text);
+                            break;
+                        case 2:
+                            m_ChannelConfig.pulseParam.unit = CIPulseTimeUnits.Seconds;
+                            break;
+                    }
+                    break;
+                }
+            }
+        }
+
+        private void zEnable_line_checkBox_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_sampling)
+            {
+                m_channelChanged = true;
+            }
+            m_ChannelConfig.lineEncoderParam.ZiEnable = zEnable_line_checkBox.Checked == true ? 1 : 0;
+        }
+
+        private void zenable_ang_checkBox_CheckedChanged(object sender, EventArgs e)
+        {
+            m_channelChanged = true;
+            m_ChannelConfig.angEncoderParam.ZiEnable = zenable_ang_checkBox.Checked == true ? 1 : 0;
+        }
+
+        private void 边沿计数ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            
+            List<string> taskNames = new List<string>();
+            List<DeviceAttribute> deviceAttributesList = new List<DeviceAttribute>();
+            GetProDeviceNameList(out taskNames, out deviceAttributesList);
+
+
+          
+            m_ModifyChanFrm = new ModifyChannelToTaskForm(8,taskNames,m_channelNames,deviceAttributesList);
+            m_ModifyChanFrm.ModifyChannelNamesDelegate += ModifyChannelNamesToList;
+            m_ModifyChanFrm.ChannelType = 8;
+            List<string> temp = new List<string>();
+            temp.Add(m_ChannelConfig.channelName);
+            m_ModifyChanFrm.SetOldChannelName(temp);
+            m_ModifyChanFrm.UpdateControl();
+            m_ModifyChanFrm.Show();
+            m_str = "边沿计数";
+        }
+
+        
+
+       
+
+      
+        
+     
+    }
+}
