@@ -213,7 +213,7 @@ namespace CIPanel
 
                     initPosition_line_textBox.Text = "0";
 
-                    interval_line_textBox.Text = "0.0001";
+                    interval_line_textBox.Text = "0.001";
                     unit_line_comboBox.SelectedIndex = 0;
 
                     zEnable_line_checkBox.Checked = false;
@@ -358,6 +358,7 @@ namespace CIPanel
         {
             string[] values = new string[] { "PFI", "PXITrig","RTSI" };
             int[] valuesIndex = new int[] { 5, 7, 11 };
+            sampClk_comboBox.Items.Clear();
             for (int i = 0; i < 3; i++)
             {
                 if (((long)m_deviceAttribute[m_deviceID].nSupportTerm & (1 << valuesIndex[i])) == (1 << valuesIndex[i]))
@@ -538,9 +539,9 @@ namespace CIPanel
                 m_channelChanged = true;
             }
 
-            for (int i = 0; i < m_lineEncoderCtr.Length; i++)
+            for (int i = 0; i < m_twoEdgeCtr.Length; i++)
             {
-                if (sender.Equals(m_lineEncoderCtr[i]))
+                if (sender.Equals(m_twoEdgeCtr[i]))
                 {
                     switch (i)
                     {

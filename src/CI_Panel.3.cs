@@ -380,14 +380,16 @@ namespace CIPanel
             }
             catch (Exception ex)
             {
-                // The exception is not rethrown, so the caller carries on. Setting daqTask to null
-                // makes the next ThreadReadData build a new task through its null check.
+                // The exception is rethrown, so ThreadReadData stops before timing and Start and
+                // shows the device's message. Setting daqTask to null makes the next
+                // ThreadReadData build a new task through its null check.
                 this.Invoke(m_ShowErrorDelegate, new object[] { ex.ToString() });
 
                 // 重置按钮状态
                 tool_toolStrip.Invoke(new Action<ToolStripSplitButton>(ResetButtonStatus), new object[] { run_toolStripButton });
 
                 daqTask = null;
+                throw;
             }
         }
 
@@ -638,6 +640,7 @@ namespace CIPanel
             clockType_comboBox.Visible = true;
             sampEdge_comboBox.Enabled = true;
             numericUpDown_timeout.Enabled = true;
+            SetClockType();
 
             // DisplayDataArrayGrid设置单行多列模式
             DataArray_textBoxArray.Dimension = Convert.ToUInt32(m_sampParam.samplePerChan);
@@ -785,10 +788,10 @@ namespace CIPanel
         // 保存通道配置参数
         private void save_toolStripButton_Click(object sender, EventArgs e)
         {
-            // With nothing assigned to c, the save button does nothing.
-            if (c != null)
+            // With no handler on m_SaveParasDelegate, the save button does nothing.
+            if (m_SaveParasDelegate != null)
             {
-                c();
+                m_SaveParasDelegate();
             }
         }
 

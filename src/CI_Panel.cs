@@ -615,7 +615,7 @@ namespace CIPanel
                 case SampleQuantityMode.FiniteSamples:
                     sampleMode_comboBox.SelectedIndex = 1;
                     break;
-                case SampleQuantityMode.ContinuousSample:
+                case SampleQuantityMode.ContinuousSamples:
                     sampleMode_comboBox.SelectedIndex = 2;
                     break;
                 default:
@@ -635,7 +635,7 @@ namespace CIPanel
             {
                 sampClk_comboBox.Text = m_sampParam.clkSource;
             }
-            if (m_sampParam.edge == DigitalEdge.Fall)
+            if (m_sampParam.edge == SampleClockActiveEdge.Falling)
                 sampEdge_comboBox.SelectedIndex = 1;
             else sampEdge_comboBox.SelectedIndex = 0;
             if (m_sampParam.clkType == 0)
@@ -657,6 +657,7 @@ namespace CIPanel
                 {
                     m_SubPanels[i].Visible = true;
                     m_SubPanels[i].Location = new Point(235, 16);
+                    m_CurrentSubPanelIndex = index;
                 }
                 else
                     m_SubPanels[i].Visible = false;
@@ -843,6 +844,7 @@ namespace CIPanel
             if (m_channelNames.Count == 0)
             {
                 taskType_contextMenuStrip.Show(Control.MousePosition);
+                AddChannelFlag = true;
             }
         }
 
