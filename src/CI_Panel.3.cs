@@ -776,9 +776,9 @@ namespace CIPanel
         private void numericUpDown_timeout_ValueChanged(object sender, EventArgs e)
         {
             m_paramChanged = true;
-            // Reads the control's text, not Value, and converts it to seconds or whatever unit the
-            // reader expects; it is passed unchanged to every read.
-            m_sampParam.timeout = Convert.ToDouble(numericUpDown_timeout.Text);
+            // Reads Value, since the control's text still holds the old value while ValueChanged
+            // runs; the timeout, in seconds, is passed unchanged to every read.
+            m_sampParam.timeout = Convert.ToDouble(numericUpDown_timeout.Value);
         }
 
         #endregion Events : SampleParam

@@ -609,6 +609,7 @@ namespace CIPanel
 
 
             m_sampParam = samplePara;
+            int clkType = samplePara.clkType;   // 采样模式改变时SetClockType会重设时钟类型
 
             switch (m_sampParam.sampleMode)
             {
@@ -638,7 +639,7 @@ namespace CIPanel
             if (m_sampParam.edge == SampleClockActiveEdge.Falling)
                 sampEdge_comboBox.SelectedIndex = 1;
             else sampEdge_comboBox.SelectedIndex = 0;
-            if (m_sampParam.clkType == 0)
+            if (clkType == 0)
                 clockType_comboBox.SelectedIndex = 0;
             else clockType_comboBox.SelectedIndex = 1;
             numericUpDown_timeout.Value = Convert.ToDecimal(m_sampParam.timeout);
