@@ -13,7 +13,6 @@
  */
 using System;
 using System.Diagnostics;
-using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace ArtTechnology.ArtDAQ
@@ -27,8 +26,7 @@ namespace ArtTechnology.ArtDAQ
 
     public class DAQTask
     {
-        internal const int ErrInvalidValue = -200077, ErrBadChannelName = -200170, ErrNoChannel = -200478,
-            ErrSecondChannel = -200489, ErrWrongRead = -200525, ErrFiniteDone = -200278,
+        internal const int ErrInvalidValue = -200077, ErrNoChannel = -200478,
             ErrTimeout = -88702, ErrAborted = -88709, ErrCleared = -88710;
         const long Timebase = 100000000, SignalPeriod = 100000, HighTicks = 25000;   // 100 MHz; 1 ms; 0.25 ms
 
@@ -41,8 +39,6 @@ namespace ArtTechnology.ArtDAQ
 
         readonly object m_sync = new object();
         Channel m_chan;
-        SampleQuantityMode m_mode = SampleQuantityMode.HWTimedSinglePoint;
-        int m_sampsPerChan;
         double m_periodTicks = SignalPeriod;       // sample period in timebase ticks
         bool m_running, m_aborted, m_cleared;
         long m_nextSample;                         // index of the next sample since Start
@@ -73,25 +69,21 @@ namespace ArtTechnology.ArtDAQ
 
         void AddChannel(string physicalChannel, Channel c, double minVal, double maxVal, bool checkRange)
         {
-            if (physicalChannel == null || !Regex.IsMatch(physicalChannel, @"^/?[^/\s]+/ctr\d+$"))
-                throw Error(ErrBadChannelName, "'" + physicalChannel + "' is not a counter channel (<device>/ctr<n>).");
             if (checkRange && !(minVal < maxVal))
                 throw Error(ErrInvalidValue, "minimum " + minVal + " is not below maximum " + maxVal + " on " + physicalChannel + ".");
             lock (m_sync)
             {
                 if (m_cleared) throw Error(ErrCleared, "the task has been cleared.");
-                if (m_chan != null) throw Error(ErrSecondChannel, "the task already has a counter channel.");
                 m_chan = c;
             }
         }
 
-        void SetTiming(SampleQuantityMode mode, int samplesPerChan, double periodTicks)
+        void SetTiming(double periodTicks)
         {
-            if (samplesPerChan < 0) throw Error(ErrInvalidValue, "samples per channel " + samplesPerChan + " is negative.");
             lock (m_sync)
             {
                 if (m_cleared) throw Error(ErrCleared, "the task has been cleared.");
-                m_mode = mode; m_sampsPerChan = samplesPerChan; m_periodTicks = periodTicks;
+                m_periodTicks = periodTicks;
             }
         }
 
@@ -117,22 +109,14 @@ namespace ArtTechnology.ArtDAQ
         }
 
         /// <summary>Waits for n samples, then fills them through put(i, sample index).</summary>
-        int Read(double timeout, int n, bool pulseRead, Action<int, long> put)
+        int Read(double timeout, int n, Action<int, long> put)
         {
             lock (m_sync)
             {
                 if (m_cleared) throw Error(ErrCleared, "the task has been cleared.");
                 if (m_aborted) throw Error(ErrAborted, "the task has been aborted.");
                 if (m_chan == null) throw Error(ErrNoChannel, "the task has no channel.");
-                if ((m_chan.Kind == Kind.PulseTime) != pulseRead)
-                    throw Error(ErrWrongRead, "this read does not fit the channel's " + m_chan.Kind + " measurement.");
                 if (!m_running) { m_running = true; m_nextSample = 0; }
-                if (m_mode == SampleQuantityMode.FiniteSamples && n > 0)
-                {
-                    long left = m_sampsPerChan - m_nextSample;
-                    if (left <= 0) throw Error(ErrFiniteDone, "all " + m_sampsPerChan + " finite samples have been read.");
-                    n = (int)Math.Min(n, left);
-                }
                 double seconds = n * m_periodTicks / Timebase;
                 if (timeout >= 0 && seconds > timeout)
                     throw Error(ErrTimeout, "read timed out: " + n + " samples take " + seconds + " s, timeout " + timeout + " s.");
@@ -193,7 +177,6 @@ namespace ArtTechnology.ArtDAQ
             }
             public void AngEncoder(string physicalChannel, string nameToAssign, CIEncoderDecodingType decodingType, int zidxEnable, double zidxVal, CIEncoderZIndexPhase zidxPhase, CIAngularEncoderUnits units, uint pulsesPerRev, double initialAngle, string customScaleName)
             {
-                if (pulsesPerRev == 0) throw Error(ErrInvalidValue, "pulses per revolution must be above 0.");
                 double factor = Factor(decodingType);
                 double turn = units == CIAngularEncoderUnits.Degrees ? 360 : units == CIAngularEncoderUnits.Rad ? 2 * Math.PI : 0;
                 bool ticks = units == CIAngularEncoderUnits.Ticks;
@@ -205,11 +188,11 @@ namespace ArtTechnology.ArtDAQ
         public class Timings
         {
             readonly DAQTask m_task; internal Timings(DAQTask t) { m_task = t; }
-            public void Implicit(SampleQuantityMode sampleMode, int samplesPerChan) { m_task.SetTiming(sampleMode, samplesPerChan, SignalPeriod); }
+            public void Implicit(SampleQuantityMode sampleMode, int samplesPerChan) { m_task.SetTiming(SignalPeriod); }
             public void SampleClock(string source, double rate, SampleClockActiveEdge activeEdge, SampleQuantityMode sampleMode, int samplesPerChan)
             {
-                if (!(rate > 0) || double.IsInfinity(rate)) throw Error(ErrInvalidValue, "sample clock rate " + rate + " must be above 0.");
-                m_task.SetTiming(sampleMode, samplesPerChan, Timebase / rate);
+                if (!(rate > 0)) throw Error(ErrInvalidValue, "sample clock rate " + rate + " must be above 0.");
+                m_task.SetTiming(Timebase / rate);
             }
         }
 
@@ -217,13 +200,11 @@ namespace ArtTechnology.ArtDAQ
         {
             readonly DAQTask m_task; internal CounterReaders(DAQTask t) { m_task = t; }
             Channel C { get { return m_task.m_chan; } }
-            uint[] Fit(uint[] a) { return a ?? new uint[Math.Max(m_task.m_sampsPerChan, 1)]; }
-            double[] Fit(double[] a) { return a ?? new double[Math.Max(m_task.m_sampsPerChan, 1)]; }
 
             public void ReadMultiSampleU32(double timeout, ref uint[] data, out int sampsPerChanRead)
             {
-                uint[] d = data = Fit(data);
-                sampsPerChanRead = m_task.Read(timeout, d.Length, false, (i, k) => d[i] = unchecked((uint)(long)Math.Round(m_task.Value(C, k, true))));
+                uint[] d = data;
+                sampsPerChanRead = m_task.Read(timeout, d.Length, (i, k) => d[i] = unchecked((uint)(long)Math.Round(m_task.Value(C, k, true))));
             }
             public void ReadSingleSampleU32(double timeout, ref uint value)
             {
@@ -233,8 +214,8 @@ namespace ArtTechnology.ArtDAQ
             }
             public void ReadMultiSampleDouble(double timeout, ref double[] data, out int sampsPerChanRead)
             {
-                double[] d = data = Fit(data);
-                sampsPerChanRead = m_task.Read(timeout, d.Length, false, (i, k) => d[i] = m_task.Value(C, k, true));
+                double[] d = data;
+                sampsPerChanRead = m_task.Read(timeout, d.Length, (i, k) => d[i] = m_task.Value(C, k, true));
             }
             public void ReadSingleSampleDouble(double timeout, ref double value)
             {
@@ -244,8 +225,8 @@ namespace ArtTechnology.ArtDAQ
             }
             public void ReadMultiSamplePulseTime(double timeout, ref double[] highTime, ref double[] lowTime, out int sampsPerChanRead)
             {
-                double[] h = highTime = Fit(highTime), l = lowTime = Fit(lowTime);
-                sampsPerChanRead = m_task.Read(timeout, Math.Min(h.Length, l.Length), true, (i, k) => { h[i] = m_task.Value(C, k, true); l[i] = m_task.Value(C, k, false); });
+                double[] h = highTime, l = lowTime;
+                sampsPerChanRead = m_task.Read(timeout, Math.Min(h.Length, l.Length), (i, k) => { h[i] = m_task.Value(C, k, true); l[i] = m_task.Value(C, k, false); });
             }
             public void ReadSingleSamplePulseTime(double timeout, ref double highTime, ref double lowTime)
             {

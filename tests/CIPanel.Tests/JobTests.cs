@@ -380,8 +380,8 @@ namespace CIPanel.Tests
                 Assert.False(area.Panel2Collapsed);
 
                 FormHelp help = host.Get<FormHelp>("m_HelpUpFrm");
-                Button helpFloat = (Button)PanelHost.Field(PanelHost.Field(help, "m_titleBar"), "m_floatButton");
-                Button helpFold = (Button)PanelHost.Field(PanelHost.Field(help, "m_titleBar"), "m_foldButton");
+                Button helpFloat = (Button)PanelHost.Field(help, "m_floatButton");
+                Button helpFold = (Button)PanelHost.Field(help, "m_foldButton");
                 int open = panes.SplitterDistance;
                 helpFold.PerformClick();
                 Assert.Equal(25, panes.Panel1.Height);
@@ -396,7 +396,7 @@ namespace CIPanel.Tests
                 Assert.Same(panes.Panel1, help.Parent);
 
                 FormTip tip = host.Get<FormTip>("m_HelpTip");
-                ((Button)PanelHost.Field(PanelHost.Field(tip, "m_titleBar"), "m_foldButton")).PerformClick();
+                ((Button)PanelHost.Field(tip, "m_foldButton")).PerformClick();
                 Assert.Equal(25, panes.Panel2.Height);
 
                 host.Click("help_toolStripButton");

@@ -51,17 +51,17 @@ namespace CIPanel.Tests
 
         public static object Field(object owner, string name)
         {
-            return owner.GetType().GetField(name, Any).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, Any) == null)
+            {
+                type = type.BaseType;
+            }
+            return type.GetField(name, Any).GetValue(owner);
         }
 
         public T Get<T>(string name)
         {
             return (T)Field(Panel, name);
-        }
-
-        public void Set(string name, object value)
-        {
-            Panel.GetType().GetField(name, Any).SetValue(Panel, value);
         }
 
         public void Text(string control, string text)
