@@ -235,43 +235,36 @@ namespace CIPanel
             this.toolStripSeparator2,
             this.run_toolStripButton,
             this.help_toolStripButton});
-            this.tool_toolStrip.Name = "tool_toolStrip";
             // 
             // save_toolStripButton
             // 
             this.save_toolStripButton.Image = global::CIPanel.Properties.Resources.save;
-            this.save_toolStripButton.Name = "save_toolStripButton";
             this.save_toolStripButton.Text = "保存";
             this.save_toolStripButton.Click += new System.EventHandler(this.save_toolStripButton_Click);
             // 
             // toolStripSeparator1
             // 
-            this.toolStripSeparator1.Name = "toolStripSeparator1";
             // 
             // addChan_toolStripButton
             // 
             this.addChan_toolStripButton.Image = global::CIPanel.Properties.Resources.addchan;
-            this.addChan_toolStripButton.Name = "addChan_toolStripButton";
             this.addChan_toolStripButton.Text = "添加通道";
             this.addChan_toolStripButton.Click += new System.EventHandler(this.addChan_toolStripButton_Click);
             // 
             // deleteChan_toolStripButton
             // 
             this.deleteChan_toolStripButton.Image = global::CIPanel.Properties.Resources.deletechan;
-            this.deleteChan_toolStripButton.Name = "deleteChan_toolStripButton";
             this.deleteChan_toolStripButton.Text = "删除通道";
             this.deleteChan_toolStripButton.Click += new System.EventHandler(this.deleteChan_toolStripButton_Click);
             // 
             // toolStripSeparator2
             // 
-            this.toolStripSeparator2.Name = "toolStripSeparator2";
             // 
             // run_toolStripButton
             // 
             this.run_toolStripButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.abort_ToolStripMenuItem});
             this.run_toolStripButton.Image = global::CIPanel.Properties.Resources.run;
-            this.run_toolStripButton.Name = "run_toolStripButton";
             this.run_toolStripButton.Text = "运行";
             this.run_toolStripButton.ButtonClick += new System.EventHandler(this.run_toolStripButton_ButtonClick);
             // 
@@ -279,14 +272,12 @@ namespace CIPanel
             // 
             this.abort_ToolStripMenuItem.Enabled = false;
             this.abort_ToolStripMenuItem.Image = global::CIPanel.Properties.Resources.interrupt;
-            this.abort_ToolStripMenuItem.Name = "abort_ToolStripMenuItem";
             this.abort_ToolStripMenuItem.Text = "中止";
             this.abort_ToolStripMenuItem.Click += new System.EventHandler(this.abort_ToolStripMenuItem_Click);
             // 
             // help_toolStripButton
             // 
             this.help_toolStripButton.Image = global::CIPanel.Properties.Resources.help;
-            this.help_toolStripButton.Name = "help_toolStripButton";
             this.help_toolStripButton.Text = "帮助";
             this.help_toolStripButton.Click += new System.EventHandler(this.help_toolStripButton_Click);
             // 
@@ -294,7 +285,6 @@ namespace CIPanel
             // 
             this.splitContainer_1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer_1.Location = new System.Drawing.Point(0, 25);
-            this.splitContainer_1.Name = "splitContainer_1";
             // 
             // splitContainer_1.Panel1
             // 
@@ -310,7 +300,6 @@ namespace CIPanel
             // 
             this.ctr_splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctr_splitContainer.Location = new System.Drawing.Point(0, 0);
-            this.ctr_splitContainer.Name = "ctr_splitContainer";
             this.ctr_splitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
             // ctr_splitContainer.Panel1
@@ -331,31 +320,26 @@ namespace CIPanel
             // picture_panel
             // 
             this.picture_panel.Location = new System.Drawing.Point(6, 6);
-            this.picture_panel.Name = "picture_panel";
             this.picture_panel.Size = new System.Drawing.Size(200, 120);
             // 
             // text0_label
             // 
             this.text0_label.Location = new System.Drawing.Point(220, 6);
-            this.text0_label.Name = "text0_label";
             this.text0_label.Text = "计数值";
             // 
             // DataArray_textBoxArray
             // 
             this.DataArray_textBoxArray.Location = new System.Drawing.Point(220, 26);
-            this.DataArray_textBoxArray.Name = "DataArray_textBoxArray";
             this.DataArray_textBoxArray.Size = new System.Drawing.Size(240, 50);
             // 
             // text1_label
             // 
             this.text1_label.Location = new System.Drawing.Point(220, 86);
-            this.text1_label.Name = "text1_label";
             this.text1_label.Text = "低电平时间";
             // 
             // DataArray_textBoxArray1
             // 
             this.DataArray_textBoxArray1.Location = new System.Drawing.Point(220, 106);
-            this.DataArray_textBoxArray1.Name = "DataArray_textBoxArray1";
             this.DataArray_textBoxArray1.Size = new System.Drawing.Size(240, 50);
             // 
             // groupBox12
@@ -363,7 +347,6 @@ namespace CIPanel
             this.groupBox12.Controls.Add(this.pictureBox_error);
             this.groupBox12.Controls.Add(this.button_displayError);
             this.groupBox12.Location = new System.Drawing.Point(470, 6);
-            this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(100, 100);
             this.groupBox12.Text = "错误";
             // 
@@ -371,14 +354,12 @@ namespace CIPanel
             // 
             this.pictureBox_error.Image = global::CIPanel.Properties.Resources.error;
             this.pictureBox_error.Location = new System.Drawing.Point(38, 24);
-            this.pictureBox_error.Name = "pictureBox_error";
             this.pictureBox_error.Size = new System.Drawing.Size(24, 24);
             this.pictureBox_error.Visible = false;
             // 
             // button_displayError
             // 
             this.button_displayError.Location = new System.Drawing.Point(10, 60);
-            this.button_displayError.Name = "button_displayError";
             this.button_displayError.Size = new System.Drawing.Size(80, 23);
             this.button_displayError.Text = "查看错误";
             this.button_displayError.Visible = false;
@@ -388,14 +369,12 @@ namespace CIPanel
             // 
             this.panel_chan.Controls.Add(this.ao_tabControl);
             this.panel_chan.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel_chan.Name = "panel_chan";
             // 
             // ao_tabControl
             // 
             this.ao_tabControl.Controls.Add(this.tabPage_config);
             this.ao_tabControl.Controls.Add(this.tabPage_clock);
             this.ao_tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ao_tabControl.Name = "ao_tabControl";
             // 
             // tabPage_config
             // 
@@ -408,20 +387,17 @@ namespace CIPanel
             this.tabPage_config.Controls.Add(this.panel_ang);
             this.tabPage_config.Controls.Add(this.panel_pulsewid);
             this.tabPage_config.Controls.Add(this.panel_twoedge);
-            this.tabPage_config.Name = "tabPage_config";
             this.tabPage_config.Text = "通道设置";
             // 
             // chanConfi_groupBox
             // 
             this.chanConfi_groupBox.Dock = System.Windows.Forms.DockStyle.Left;
-            this.chanConfi_groupBox.Name = "chanConfi_groupBox";
             this.chanConfi_groupBox.Size = new System.Drawing.Size(230, 355);
             this.chanConfi_groupBox.Text = "通道列表";
             // 
             // taskType_label
             // 
             this.taskType_label.Location = new System.Drawing.Point(237, 1);
-            this.taskType_label.Name = "taskType_label";
             this.taskType_label.Size = new System.Drawing.Size(120, 15);
             this.taskType_label.Text = "测量设置";
             // 
@@ -429,19 +405,16 @@ namespace CIPanel
             // 
             this.panel_freq.Controls.Add(this.tabControl_freq);
             this.panel_freq.Location = new System.Drawing.Point(235, 16);
-            this.panel_freq.Name = "panel_freq";
             this.panel_freq.Size = new System.Drawing.Size(335, 335);
             // 
             // tabControl_freq
             // 
             this.tabControl_freq.Controls.Add(this.tabPage_freqset);
             this.tabControl_freq.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl_freq.Name = "tabControl_freq";
             // 
             // tabPage_freqset
             // 
             this.tabPage_freqset.Controls.Add(this.groupBox10);
-            this.tabPage_freqset.Name = "tabPage_freqset";
             this.tabPage_freqset.Text = "频率";
             // 
             // groupBox10
@@ -461,38 +434,32 @@ namespace CIPanel
             this.groupBox10.Controls.Add(this.label19);
             this.groupBox10.Controls.Add(this.divisor_textBox);
             this.groupBox10.Location = new System.Drawing.Point(6, 22);
-            this.groupBox10.Name = "groupBox10";
             this.groupBox10.Size = new System.Drawing.Size(315, 280);
             this.groupBox10.Text = "频率测量";
             // 
             // label7
             // 
             this.label7.Location = new System.Drawing.Point(12, 23);
-            this.label7.Name = "label7";
             this.label7.Text = "最大值";
             // 
             // maxVal_freq_textBox
             // 
             this.maxVal_freq_textBox.Location = new System.Drawing.Point(115, 20);
-            this.maxVal_freq_textBox.Name = "maxVal_freq_textBox";
             this.maxVal_freq_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label8
             // 
             this.label8.Location = new System.Drawing.Point(12, 53);
-            this.label8.Name = "label8";
             this.label8.Text = "最小值";
             // 
             // minVal_freq_textBox
             // 
             this.minVal_freq_textBox.Location = new System.Drawing.Point(115, 50);
-            this.minVal_freq_textBox.Name = "minVal_freq_textBox";
             this.minVal_freq_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label9
             // 
             this.label9.Location = new System.Drawing.Point(12, 83);
-            this.label9.Name = "label9";
             this.label9.Text = "单位";
             // 
             // unit_freq_comboBox
@@ -501,13 +468,11 @@ namespace CIPanel
             "赫兹",
             "Ticks"});
             this.unit_freq_comboBox.Location = new System.Drawing.Point(115, 80);
-            this.unit_freq_comboBox.Name = "unit_freq_comboBox";
             this.unit_freq_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label46
             // 
             this.label46.Location = new System.Drawing.Point(12, 113);
-            this.label46.Name = "label46";
             this.label46.Text = "起始边沿";
             // 
             // startEdge_freq_comboBox
@@ -516,13 +481,11 @@ namespace CIPanel
             "上升沿",
             "下降沿"});
             this.startEdge_freq_comboBox.Location = new System.Drawing.Point(115, 110);
-            this.startEdge_freq_comboBox.Name = "startEdge_freq_comboBox";
             this.startEdge_freq_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label18
             // 
             this.label18.Location = new System.Drawing.Point(12, 143);
-            this.label18.Name = "label18";
             this.label18.Text = "测量方法";
             // 
             // measType_freq_comboBox
@@ -532,33 +495,28 @@ namespace CIPanel
             "高频双计数器",
             "大范围双计数器"});
             this.measType_freq_comboBox.Location = new System.Drawing.Point(115, 140);
-            this.measType_freq_comboBox.Name = "measType_freq_comboBox";
             this.measType_freq_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label17
             // 
             this.label17.Location = new System.Drawing.Point(12, 173);
-            this.label17.Name = "label17";
             this.label17.Text = "测量时间";
             // 
             // measTime_freq_textBox
             // 
             this.measTime_freq_textBox.Enabled = false;
             this.measTime_freq_textBox.Location = new System.Drawing.Point(115, 170);
-            this.measTime_freq_textBox.Name = "measTime_freq_textBox";
             this.measTime_freq_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label19
             // 
             this.label19.Location = new System.Drawing.Point(12, 203);
-            this.label19.Name = "label19";
             this.label19.Text = "除数";
             // 
             // divisor_textBox
             // 
             this.divisor_textBox.Enabled = false;
             this.divisor_textBox.Location = new System.Drawing.Point(115, 200);
-            this.divisor_textBox.Name = "divisor_textBox";
             this.divisor_textBox.Size = new System.Drawing.Size(150, 21);
             this.divisor_textBox.Text = "4";
             // 
@@ -566,26 +524,22 @@ namespace CIPanel
             // 
             this.panel_line.Controls.Add(this.tabControl_line);
             this.panel_line.Location = new System.Drawing.Point(235, 16);
-            this.panel_line.Name = "panel_line";
             this.panel_line.Size = new System.Drawing.Size(335, 335);
             // 
             // tabControl_line
             // 
             this.tabControl_line.Controls.Add(this.tabPage_lineset);
             this.tabControl_line.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl_line.Name = "tabControl_line";
             // 
             // tabPage_lineset
             // 
             this.tabPage_lineset.Controls.Add(this.label3);
             this.tabPage_lineset.Controls.Add(this.groupBox1);
-            this.tabPage_lineset.Name = "tabPage_lineset";
             this.tabPage_lineset.Text = "线位置";
             // 
             // label3
             // 
             this.label3.Location = new System.Drawing.Point(6, 4);
-            this.label3.Name = "label3";
             this.label3.Text = "线位置测量";
             // 
             // groupBox1
@@ -606,14 +560,12 @@ namespace CIPanel
             this.groupBox1.Controls.Add(this.label12);
             this.groupBox1.Controls.Add(this.phase_line_comboBox);
             this.groupBox1.Location = new System.Drawing.Point(6, 22);
-            this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(315, 280);
             this.groupBox1.Text = "编码器参数";
             // 
             // label45
             // 
             this.label45.Location = new System.Drawing.Point(12, 23);
-            this.label45.Name = "label45";
             this.label45.Text = "解码类型";
             // 
             // encoderType_line_comboBox
@@ -624,37 +576,31 @@ namespace CIPanel
             "X4",
             "双脉冲"});
             this.encoderType_line_comboBox.Location = new System.Drawing.Point(115, 20);
-            this.encoderType_line_comboBox.Name = "encoderType_line_comboBox";
             this.encoderType_line_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label13
             // 
             this.label13.Location = new System.Drawing.Point(12, 53);
-            this.label13.Name = "label13";
             this.label13.Text = "初始位置";
             // 
             // initPosition_line_textBox
             // 
             this.initPosition_line_textBox.Location = new System.Drawing.Point(115, 50);
-            this.initPosition_line_textBox.Name = "initPosition_line_textBox";
             this.initPosition_line_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label14
             // 
             this.label14.Location = new System.Drawing.Point(12, 83);
-            this.label14.Name = "label14";
             this.label14.Text = "脉冲间隔";
             // 
             // interval_line_textBox
             // 
             this.interval_line_textBox.Location = new System.Drawing.Point(115, 80);
-            this.interval_line_textBox.Name = "interval_line_textBox";
             this.interval_line_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label15
             // 
             this.label15.Location = new System.Drawing.Point(12, 113);
-            this.label15.Name = "label15";
             this.label15.Text = "单位";
             // 
             // unit_line_comboBox
@@ -664,44 +610,37 @@ namespace CIPanel
             "英寸",
             "Ticks"});
             this.unit_line_comboBox.Location = new System.Drawing.Point(115, 110);
-            this.unit_line_comboBox.Name = "unit_line_comboBox";
             this.unit_line_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label16
             // 
             this.label16.Location = new System.Drawing.Point(12, 143);
-            this.label16.Name = "label16";
             this.label16.Text = "Z索引设置";
             // 
             // label11
             // 
             this.label11.Location = new System.Drawing.Point(12, 173);
-            this.label11.Name = "label11";
             this.label11.Text = "Z索引使能";
             // 
             // zEnable_line_checkBox
             // 
             this.zEnable_line_checkBox.Location = new System.Drawing.Point(115, 170);
-            this.zEnable_line_checkBox.Name = "zEnable_line_checkBox";
             this.zEnable_line_checkBox.Size = new System.Drawing.Size(20, 20);
             this.zEnable_line_checkBox.CheckedChanged += new System.EventHandler(this.zEnable_line_checkBox_CheckedChanged);
             // 
             // label10
             // 
             this.label10.Location = new System.Drawing.Point(12, 203);
-            this.label10.Name = "label10";
             this.label10.Text = "Z索引值";
             // 
             // initValue_line_textBox
             // 
             this.initValue_line_textBox.Location = new System.Drawing.Point(115, 200);
-            this.initValue_line_textBox.Name = "initValue_line_textBox";
             this.initValue_line_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label12
             // 
             this.label12.Location = new System.Drawing.Point(12, 233);
-            this.label12.Name = "label12";
             this.label12.Text = "Z索引相位";
             // 
             // phase_line_comboBox
@@ -712,33 +651,28 @@ namespace CIPanel
             "A低B高",
             "A低B低"});
             this.phase_line_comboBox.Location = new System.Drawing.Point(115, 230);
-            this.phase_line_comboBox.Name = "phase_line_comboBox";
             this.phase_line_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // panel_semi
             // 
             this.panel_semi.Controls.Add(this.tabControl_semi);
             this.panel_semi.Location = new System.Drawing.Point(235, 16);
-            this.panel_semi.Name = "panel_semi";
             this.panel_semi.Size = new System.Drawing.Size(335, 335);
             // 
             // tabControl_semi
             // 
             this.tabControl_semi.Controls.Add(this.tabPage_semiset);
             this.tabControl_semi.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl_semi.Name = "tabControl_semi";
             // 
             // tabPage_semiset
             // 
             this.tabPage_semiset.Controls.Add(this.label4);
             this.tabPage_semiset.Controls.Add(this.groupBox7);
-            this.tabPage_semiset.Name = "tabPage_semiset";
             this.tabPage_semiset.Text = "半周期";
             // 
             // label4
             // 
             this.label4.Location = new System.Drawing.Point(6, 4);
-            this.label4.Name = "label4";
             this.label4.Text = "半周期测量";
             // 
             // groupBox7
@@ -751,44 +685,37 @@ namespace CIPanel
             this.groupBox7.Controls.Add(this.label35);
             this.groupBox7.Controls.Add(this.unit_semi_comboBox);
             this.groupBox7.Location = new System.Drawing.Point(6, 22);
-            this.groupBox7.Name = "groupBox7";
             this.groupBox7.Size = new System.Drawing.Size(315, 280);
             this.groupBox7.Text = "测量参数";
             // 
             // label36
             // 
             this.label36.Location = new System.Drawing.Point(12, 23);
-            this.label36.Name = "label36";
             this.label36.Text = "测量范围";
             // 
             // label33
             // 
             this.label33.Location = new System.Drawing.Point(12, 53);
-            this.label33.Name = "label33";
             this.label33.Text = "最大值";
             // 
             // maxValue_semi_textBox
             // 
             this.maxValue_semi_textBox.Location = new System.Drawing.Point(115, 50);
-            this.maxValue_semi_textBox.Name = "maxValue_semi_textBox";
             this.maxValue_semi_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label34
             // 
             this.label34.Location = new System.Drawing.Point(12, 83);
-            this.label34.Name = "label34";
             this.label34.Text = "最小值";
             // 
             // minValue_semi_textBox
             // 
             this.minValue_semi_textBox.Location = new System.Drawing.Point(115, 80);
-            this.minValue_semi_textBox.Name = "minValue_semi_textBox";
             this.minValue_semi_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label35
             // 
             this.label35.Location = new System.Drawing.Point(12, 113);
-            this.label35.Name = "label35";
             this.label35.Text = "单位";
             // 
             // unit_semi_comboBox
@@ -797,26 +724,22 @@ namespace CIPanel
             "秒",
             "Ticks"});
             this.unit_semi_comboBox.Location = new System.Drawing.Point(115, 110);
-            this.unit_semi_comboBox.Name = "unit_semi_comboBox";
             this.unit_semi_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // panel_edge
             // 
             this.panel_edge.Controls.Add(this.tabControl_edge);
             this.panel_edge.Location = new System.Drawing.Point(235, 16);
-            this.panel_edge.Name = "panel_edge";
             this.panel_edge.Size = new System.Drawing.Size(335, 335);
             // 
             // tabControl_edge
             // 
             this.tabControl_edge.Controls.Add(this.tabPage_edgeset);
             this.tabControl_edge.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl_edge.Name = "tabControl_edge";
             // 
             // tabPage_edgeset
             // 
             this.tabPage_edgeset.Controls.Add(this.Edge_groupBox);
-            this.tabPage_edgeset.Name = "tabPage_edgeset";
             this.tabPage_edgeset.Text = "边沿计数";
             // 
             // Edge_groupBox
@@ -828,14 +751,12 @@ namespace CIPanel
             this.Edge_groupBox.Controls.Add(this.label58);
             this.Edge_groupBox.Controls.Add(this.counterDir_comboBox);
             this.Edge_groupBox.Location = new System.Drawing.Point(6, 22);
-            this.Edge_groupBox.Name = "Edge_groupBox";
             this.Edge_groupBox.Size = new System.Drawing.Size(315, 280);
             this.Edge_groupBox.Text = "边沿计数";
             // 
             // label57
             // 
             this.label57.Location = new System.Drawing.Point(12, 23);
-            this.label57.Name = "label57";
             this.label57.Text = "计数边沿";
             // 
             // counterEdge_comboBox
@@ -844,25 +765,21 @@ namespace CIPanel
             "上升沿",
             "下降沿"});
             this.counterEdge_comboBox.Location = new System.Drawing.Point(115, 20);
-            this.counterEdge_comboBox.Name = "counterEdge_comboBox";
             this.counterEdge_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label59
             // 
             this.label59.Location = new System.Drawing.Point(12, 53);
-            this.label59.Name = "label59";
             this.label59.Text = "初始值";
             // 
             // initValue_textBox
             // 
             this.initValue_textBox.Location = new System.Drawing.Point(115, 50);
-            this.initValue_textBox.Name = "initValue_textBox";
             this.initValue_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label58
             // 
             this.label58.Location = new System.Drawing.Point(12, 83);
-            this.label58.Name = "label58";
             this.label58.Text = "计数方向";
             // 
             // counterDir_comboBox
@@ -872,33 +789,28 @@ namespace CIPanel
             "向上计数",
             "外部控制"});
             this.counterDir_comboBox.Location = new System.Drawing.Point(115, 80);
-            this.counterDir_comboBox.Name = "counterDir_comboBox";
             this.counterDir_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // panel_ang
             // 
             this.panel_ang.Controls.Add(this.tabControl2);
             this.panel_ang.Location = new System.Drawing.Point(235, 16);
-            this.panel_ang.Name = "panel_ang";
             this.panel_ang.Size = new System.Drawing.Size(335, 335);
             // 
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage1);
             this.tabControl2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl2.Name = "tabControl2";
             // 
             // tabPage1
             // 
             this.tabPage1.Controls.Add(this.label21);
             this.tabPage1.Controls.Add(this.groupBox2);
-            this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "角度位置";
             // 
             // label21
             // 
             this.label21.Location = new System.Drawing.Point(6, 4);
-            this.label21.Name = "label21";
             this.label21.Text = "角度测量";
             // 
             // groupBox2
@@ -919,14 +831,12 @@ namespace CIPanel
             this.groupBox2.Controls.Add(this.label47);
             this.groupBox2.Controls.Add(this.zPhase_Ang_comboBox);
             this.groupBox2.Location = new System.Drawing.Point(6, 22);
-            this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(315, 280);
             this.groupBox2.Text = "编码器参数";
             // 
             // label23
             // 
             this.label23.Location = new System.Drawing.Point(12, 23);
-            this.label23.Name = "label23";
             this.label23.Text = "解码类型";
             // 
             // decodingType_Ang_comboBox
@@ -937,37 +847,31 @@ namespace CIPanel
             "X4",
             "双脉冲"});
             this.decodingType_Ang_comboBox.Location = new System.Drawing.Point(115, 20);
-            this.decodingType_Ang_comboBox.Name = "decodingType_Ang_comboBox";
             this.decodingType_Ang_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label49
             // 
             this.label49.Location = new System.Drawing.Point(12, 53);
-            this.label49.Name = "label49";
             this.label49.Text = "每转脉冲数";
             // 
             // pulsePerRev_Ang_textBox
             // 
             this.pulsePerRev_Ang_textBox.Location = new System.Drawing.Point(115, 50);
-            this.pulsePerRev_Ang_textBox.Name = "pulsePerRev_Ang_textBox";
             this.pulsePerRev_Ang_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label52
             // 
             this.label52.Location = new System.Drawing.Point(12, 83);
-            this.label52.Name = "label52";
             this.label52.Text = "初始角度";
             // 
             // initAngle_Ang_textBox
             // 
             this.initAngle_Ang_textBox.Location = new System.Drawing.Point(115, 80);
-            this.initAngle_Ang_textBox.Name = "initAngle_Ang_textBox";
             this.initAngle_Ang_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label54
             // 
             this.label54.Location = new System.Drawing.Point(12, 113);
-            this.label54.Name = "label54";
             this.label54.Text = "单位";
             // 
             // angUnit_Ang_comboBox
@@ -977,44 +881,37 @@ namespace CIPanel
             "弧度",
             "Ticks"});
             this.angUnit_Ang_comboBox.Location = new System.Drawing.Point(115, 110);
-            this.angUnit_Ang_comboBox.Name = "angUnit_Ang_comboBox";
             this.angUnit_Ang_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label24
             // 
             this.label24.Location = new System.Drawing.Point(12, 143);
-            this.label24.Name = "label24";
             this.label24.Text = "Z索引设置";
             // 
             // label48
             // 
             this.label48.Location = new System.Drawing.Point(12, 173);
-            this.label48.Name = "label48";
             this.label48.Text = "Z索引使能";
             // 
             // zenable_ang_checkBox
             // 
             this.zenable_ang_checkBox.Location = new System.Drawing.Point(115, 170);
-            this.zenable_ang_checkBox.Name = "zenable_ang_checkBox";
             this.zenable_ang_checkBox.Size = new System.Drawing.Size(20, 20);
             this.zenable_ang_checkBox.CheckedChanged += new System.EventHandler(this.zenable_ang_checkBox_CheckedChanged);
             // 
             // label56
             // 
             this.label56.Location = new System.Drawing.Point(12, 203);
-            this.label56.Name = "label56";
             this.label56.Text = "Z索引值";
             // 
             // zValue_Ang_textBox
             // 
             this.zValue_Ang_textBox.Location = new System.Drawing.Point(115, 200);
-            this.zValue_Ang_textBox.Name = "zValue_Ang_textBox";
             this.zValue_Ang_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label47
             // 
             this.label47.Location = new System.Drawing.Point(12, 233);
-            this.label47.Name = "label47";
             this.label47.Text = "Z索引相位";
             // 
             // zPhase_Ang_comboBox
@@ -1025,33 +922,28 @@ namespace CIPanel
             "A低B高",
             "A低B低"});
             this.zPhase_Ang_comboBox.Location = new System.Drawing.Point(115, 230);
-            this.zPhase_Ang_comboBox.Name = "zPhase_Ang_comboBox";
             this.zPhase_Ang_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // panel_pulsewid
             // 
             this.panel_pulsewid.Controls.Add(this.tabControl_plusewid);
             this.panel_pulsewid.Location = new System.Drawing.Point(235, 16);
-            this.panel_pulsewid.Name = "panel_pulsewid";
             this.panel_pulsewid.Size = new System.Drawing.Size(335, 335);
             // 
             // tabControl_plusewid
             // 
             this.tabControl_plusewid.Controls.Add(this.tabPage_pulsewidset);
             this.tabControl_plusewid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl_plusewid.Name = "tabControl_plusewid";
             // 
             // tabPage_pulsewidset
             // 
             this.tabPage_pulsewidset.Controls.Add(this.label5);
             this.tabPage_pulsewidset.Controls.Add(this.groupBox6);
-            this.tabPage_pulsewidset.Name = "tabPage_pulsewidset";
             this.tabPage_pulsewidset.Text = "脉冲宽度";
             // 
             // label5
             // 
             this.label5.Location = new System.Drawing.Point(6, 4);
-            this.label5.Name = "label5";
             this.label5.Text = "脉冲宽度测量";
             // 
             // groupBox6
@@ -1066,44 +958,37 @@ namespace CIPanel
             this.groupBox6.Controls.Add(this.label31);
             this.groupBox6.Controls.Add(this.startEdge_pulseWidth_comboBox);
             this.groupBox6.Location = new System.Drawing.Point(6, 22);
-            this.groupBox6.Name = "groupBox6";
             this.groupBox6.Size = new System.Drawing.Size(315, 280);
             this.groupBox6.Text = "测量参数";
             // 
             // label30
             // 
             this.label30.Location = new System.Drawing.Point(12, 23);
-            this.label30.Name = "label30";
             this.label30.Text = "测量范围";
             // 
             // label27
             // 
             this.label27.Location = new System.Drawing.Point(12, 53);
-            this.label27.Name = "label27";
             this.label27.Text = "最大值";
             // 
             // maxValue_pulseWidth_textBox
             // 
             this.maxValue_pulseWidth_textBox.Location = new System.Drawing.Point(115, 50);
-            this.maxValue_pulseWidth_textBox.Name = "maxValue_pulseWidth_textBox";
             this.maxValue_pulseWidth_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label28
             // 
             this.label28.Location = new System.Drawing.Point(12, 83);
-            this.label28.Name = "label28";
             this.label28.Text = "最小值";
             // 
             // minValue_pulseWidth_textBox
             // 
             this.minValue_pulseWidth_textBox.Location = new System.Drawing.Point(115, 80);
-            this.minValue_pulseWidth_textBox.Name = "minValue_pulseWidth_textBox";
             this.minValue_pulseWidth_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label29
             // 
             this.label29.Location = new System.Drawing.Point(12, 113);
-            this.label29.Name = "label29";
             this.label29.Text = "单位";
             // 
             // unit_pulseWidth_comboBox
@@ -1111,13 +996,11 @@ namespace CIPanel
             this.unit_pulseWidth_comboBox.Items.AddRange(new object[] {
             "秒"});
             this.unit_pulseWidth_comboBox.Location = new System.Drawing.Point(115, 110);
-            this.unit_pulseWidth_comboBox.Name = "unit_pulseWidth_comboBox";
             this.unit_pulseWidth_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label31
             // 
             this.label31.Location = new System.Drawing.Point(12, 143);
-            this.label31.Name = "label31";
             this.label31.Text = "起始边沿";
             // 
             // startEdge_pulseWidth_comboBox
@@ -1126,33 +1009,28 @@ namespace CIPanel
             "上升沿",
             "下降沿"});
             this.startEdge_pulseWidth_comboBox.Location = new System.Drawing.Point(115, 140);
-            this.startEdge_pulseWidth_comboBox.Name = "startEdge_pulseWidth_comboBox";
             this.startEdge_pulseWidth_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // panel_twoedge
             // 
             this.panel_twoedge.Controls.Add(this.tabControl3);
             this.panel_twoedge.Location = new System.Drawing.Point(235, 16);
-            this.panel_twoedge.Name = "panel_twoedge";
             this.panel_twoedge.Size = new System.Drawing.Size(335, 335);
             // 
             // tabControl3
             // 
             this.tabControl3.Controls.Add(this.tabPage2);
             this.tabControl3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl3.Name = "tabControl3";
             // 
             // tabPage2
             // 
             this.tabPage2.Controls.Add(this.label26);
             this.tabPage2.Controls.Add(this.groupBox3);
-            this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "两边沿间隔";
             // 
             // label26
             // 
             this.label26.Location = new System.Drawing.Point(6, 4);
-            this.label26.Name = "label26";
             this.label26.Text = "两边沿间隔测量";
             // 
             // groupBox3
@@ -1169,44 +1047,37 @@ namespace CIPanel
             this.groupBox3.Controls.Add(this.label41);
             this.groupBox3.Controls.Add(this.Edge2_comboBox);
             this.groupBox3.Location = new System.Drawing.Point(6, 22);
-            this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(315, 280);
             this.groupBox3.Text = "测量参数";
             // 
             // label53
             // 
             this.label53.Location = new System.Drawing.Point(12, 23);
-            this.label53.Name = "label53";
             this.label53.Text = "测量范围";
             // 
             // label32
             // 
             this.label32.Location = new System.Drawing.Point(12, 53);
-            this.label32.Name = "label32";
             this.label32.Text = "最大值";
             // 
             // maxValue_twoEdge_textBox
             // 
             this.maxValue_twoEdge_textBox.Location = new System.Drawing.Point(115, 50);
-            this.maxValue_twoEdge_textBox.Name = "maxValue_twoEdge_textBox";
             this.maxValue_twoEdge_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label37
             // 
             this.label37.Location = new System.Drawing.Point(12, 83);
-            this.label37.Name = "label37";
             this.label37.Text = "最小值";
             // 
             // minValue_twoEdge_textBox
             // 
             this.minValue_twoEdge_textBox.Location = new System.Drawing.Point(115, 80);
-            this.minValue_twoEdge_textBox.Name = "minValue_twoEdge_textBox";
             this.minValue_twoEdge_textBox.Size = new System.Drawing.Size(150, 21);
             // 
             // label39
             // 
             this.label39.Location = new System.Drawing.Point(12, 113);
-            this.label39.Name = "label39";
             this.label39.Text = "单位";
             // 
             // unit_twoEdge_comboBox
@@ -1215,13 +1086,11 @@ namespace CIPanel
             "秒",
             "Ticks"});
             this.unit_twoEdge_comboBox.Location = new System.Drawing.Point(115, 110);
-            this.unit_twoEdge_comboBox.Name = "unit_twoEdge_comboBox";
             this.unit_twoEdge_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label40
             // 
             this.label40.Location = new System.Drawing.Point(12, 143);
-            this.label40.Name = "label40";
             this.label40.Text = "第一边沿";
             // 
             // Edge1_comboBox
@@ -1230,13 +1099,11 @@ namespace CIPanel
             "上升沿",
             "下降沿"});
             this.Edge1_comboBox.Location = new System.Drawing.Point(115, 140);
-            this.Edge1_comboBox.Name = "Edge1_comboBox";
             this.Edge1_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // label41
             // 
             this.label41.Location = new System.Drawing.Point(12, 173);
-            this.label41.Name = "label41";
             this.label41.Text = "第二边沿";
             // 
             // Edge2_comboBox
@@ -1245,7 +1112,6 @@ namespace CIPanel
             "上升沿",
             "下降沿"});
             this.Edge2_comboBox.Location = new System.Drawing.Point(115, 170);
-            this.Edge2_comboBox.Name = "Edge2_comboBox";
             this.Edge2_comboBox.Size = new System.Drawing.Size(150, 20);
             // 
             // tabPage_clock
@@ -1253,7 +1119,6 @@ namespace CIPanel
             this.tabPage_clock.Controls.Add(this.sample_groupBox);
             this.tabPage_clock.Controls.Add(this.groupBox4);
             this.tabPage_clock.Controls.Add(this.groupBox5);
-            this.tabPage_clock.Name = "tabPage_clock";
             this.tabPage_clock.Text = "采样时钟";
             // 
             // sample_groupBox
@@ -1265,33 +1130,28 @@ namespace CIPanel
             this.sample_groupBox.Controls.Add(this.label44);
             this.sample_groupBox.Controls.Add(this.textBox_samplerate);
             this.sample_groupBox.Location = new System.Drawing.Point(6, 6);
-            this.sample_groupBox.Name = "sample_groupBox";
             this.sample_groupBox.Size = new System.Drawing.Size(300, 115);
             this.sample_groupBox.Text = "采样设置";
             // 
             // label1
             // 
             this.label1.Location = new System.Drawing.Point(12, 23);
-            this.label1.Name = "label1";
             this.label1.Text = "采样模式";
             // 
             // sampleMode_comboBox
             // 
             this.sampleMode_comboBox.Location = new System.Drawing.Point(115, 20);
-            this.sampleMode_comboBox.Name = "sampleMode_comboBox";
             this.sampleMode_comboBox.Size = new System.Drawing.Size(150, 20);
             this.sampleMode_comboBox.SelectedIndexChanged += new System.EventHandler(this.sampleMode_comboBox_SelectedIndexChanged);
             // 
             // label6
             // 
             this.label6.Location = new System.Drawing.Point(12, 53);
-            this.label6.Name = "label6";
             this.label6.Text = "每通道采样数";
             // 
             // textBox_samplelen
             // 
             this.textBox_samplelen.Location = new System.Drawing.Point(115, 50);
-            this.textBox_samplelen.Name = "textBox_samplelen";
             this.textBox_samplelen.Size = new System.Drawing.Size(150, 21);
             this.textBox_samplelen.Text = "100";
             this.textBox_samplelen.TextChanged += new System.EventHandler(this.samplePerChan_textBox_TextChanged);
@@ -1299,13 +1159,11 @@ namespace CIPanel
             // label44
             // 
             this.label44.Location = new System.Drawing.Point(12, 83);
-            this.label44.Name = "label44";
             this.label44.Text = "采样率";
             // 
             // textBox_samplerate
             // 
             this.textBox_samplerate.Location = new System.Drawing.Point(115, 80);
-            this.textBox_samplerate.Name = "textBox_samplerate";
             this.textBox_samplerate.Size = new System.Drawing.Size(150, 21);
             this.textBox_samplerate.Text = "1000";
             this.textBox_samplerate.TextChanged += new System.EventHandler(this.sampleRate_textBox_TextChanged);
@@ -1319,14 +1177,12 @@ namespace CIPanel
             this.groupBox4.Controls.Add(this.label51);
             this.groupBox4.Controls.Add(this.sampEdge_comboBox);
             this.groupBox4.Location = new System.Drawing.Point(6, 127);
-            this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(300, 115);
             this.groupBox4.Text = "采样时钟";
             // 
             // label42
             // 
             this.label42.Location = new System.Drawing.Point(12, 23);
-            this.label42.Name = "label42";
             this.label42.Text = "时钟类型";
             // 
             // clockType_comboBox
@@ -1335,27 +1191,23 @@ namespace CIPanel
             "隐含时钟",
             "采样时钟"});
             this.clockType_comboBox.Location = new System.Drawing.Point(115, 20);
-            this.clockType_comboBox.Name = "clockType_comboBox";
             this.clockType_comboBox.Size = new System.Drawing.Size(150, 20);
             this.clockType_comboBox.SelectedIndexChanged += new System.EventHandler(this.clockType_comboBox_SelectedIndexChanged);
             // 
             // label50
             // 
             this.label50.Location = new System.Drawing.Point(12, 53);
-            this.label50.Name = "label50";
             this.label50.Text = "采样时钟源";
             // 
             // sampClk_comboBox
             // 
             this.sampClk_comboBox.Location = new System.Drawing.Point(115, 50);
-            this.sampClk_comboBox.Name = "sampClk_comboBox";
             this.sampClk_comboBox.Size = new System.Drawing.Size(150, 20);
             this.sampClk_comboBox.SelectedIndexChanged += new System.EventHandler(this.sampClk_comboBox_SelectedIndexChanged);
             // 
             // label51
             // 
             this.label51.Location = new System.Drawing.Point(12, 83);
-            this.label51.Name = "label51";
             this.label51.Text = "有效边沿";
             // 
             // sampEdge_comboBox
@@ -1364,7 +1216,6 @@ namespace CIPanel
             "上升沿",
             "下降沿"});
             this.sampEdge_comboBox.Location = new System.Drawing.Point(115, 80);
-            this.sampEdge_comboBox.Name = "sampEdge_comboBox";
             this.sampEdge_comboBox.Size = new System.Drawing.Size(150, 20);
             this.sampEdge_comboBox.SelectedIndexChanged += new System.EventHandler(this.sampEdge_comboBox_SelectedIndexChanged);
             // 
@@ -1373,20 +1224,17 @@ namespace CIPanel
             this.groupBox5.Controls.Add(this.label55);
             this.groupBox5.Controls.Add(this.numericUpDown_timeout);
             this.groupBox5.Location = new System.Drawing.Point(6, 248);
-            this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(300, 55);
             this.groupBox5.Text = "超时";
             // 
             // label55
             // 
             this.label55.Location = new System.Drawing.Point(12, 23);
-            this.label55.Name = "label55";
             this.label55.Text = "超时(秒)";
             // 
             // numericUpDown_timeout
             // 
             this.numericUpDown_timeout.Location = new System.Drawing.Point(115, 20);
-            this.numericUpDown_timeout.Name = "numericUpDown_timeout";
             this.numericUpDown_timeout.Size = new System.Drawing.Size(150, 21);
             this.numericUpDown_timeout.Value = new decimal(new int[] {
             10,
@@ -1399,7 +1247,6 @@ namespace CIPanel
             // 
             this.help_splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.help_splitContainer.Location = new System.Drawing.Point(0, 0);
-            this.help_splitContainer.Name = "help_splitContainer";
             this.help_splitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.help_splitContainer.Size = new System.Drawing.Size(216, 575);
             this.help_splitContainer.SplitterDistance = 400;
@@ -1414,47 +1261,39 @@ namespace CIPanel
             this.脉冲测量ToolStripMenuItem,
             this.角位置ToolStripMenuItem,
             this.线性位置ToolStripMenuItem});
-            this.taskType_contextMenuStrip.Name = "taskType_contextMenuStrip";
             // 
             // 边沿计数ToolStripMenuItem
             // 
-            this.边沿计数ToolStripMenuItem.Name = "边沿计数ToolStripMenuItem";
             this.边沿计数ToolStripMenuItem.Text = "边沿计数";
             this.边沿计数ToolStripMenuItem.Click += new System.EventHandler(this.边沿计数ToolStripMenuItem_Click);
             // 
             // 频率ToolStripMenuItem
             // 
-            this.频率ToolStripMenuItem.Name = "频率ToolStripMenuItem";
             this.频率ToolStripMenuItem.Text = "频率";
             this.频率ToolStripMenuItem.Click += new System.EventHandler(this.频率ToolStripMenuItem_Click);
             // 
             // 半周期ToolStripMenuItem
             // 
-            this.半周期ToolStripMenuItem.Name = "半周期ToolStripMenuItem";
             this.半周期ToolStripMenuItem.Text = "半周期";
             this.半周期ToolStripMenuItem.Click += new System.EventHandler(this.半周期ToolStripMenuItem_Click);
             // 
             // 两边沿间隔ToolStripMenuItem
             // 
-            this.两边沿间隔ToolStripMenuItem.Name = "两边沿间隔ToolStripMenuItem";
             this.两边沿间隔ToolStripMenuItem.Text = "两边沿间隔";
             this.两边沿间隔ToolStripMenuItem.Click += new System.EventHandler(this.两边沿间隔ToolStripMenuItem_Click);
             // 
             // 脉冲测量ToolStripMenuItem
             // 
-            this.脉冲测量ToolStripMenuItem.Name = "脉冲测量ToolStripMenuItem";
             this.脉冲测量ToolStripMenuItem.Text = "脉冲测量";
             this.脉冲测量ToolStripMenuItem.Click += new System.EventHandler(this.脉冲测量ToolStripMenuItem_Click);
             // 
             // 角位置ToolStripMenuItem
             // 
-            this.角位置ToolStripMenuItem.Name = "角位置ToolStripMenuItem";
             this.角位置ToolStripMenuItem.Text = "角位置";
             this.角位置ToolStripMenuItem.Click += new System.EventHandler(this.角位置ToolStripMenuItem_Click);
             // 
             // 线性位置ToolStripMenuItem
             // 
-            this.线性位置ToolStripMenuItem.Name = "线性位置ToolStripMenuItem";
             this.线性位置ToolStripMenuItem.Text = "线性位置";
             this.线性位置ToolStripMenuItem.Click += new System.EventHandler(this.线性位置ToolStripMenuItem_Click);
             // 
@@ -1462,7 +1301,6 @@ namespace CIPanel
             // 
             this.Controls.Add(this.splitContainer_1);
             this.Controls.Add(this.tool_toolStrip);
-            this.Name = "CI_Panel";
             this.Size = new System.Drawing.Size(800, 600);
             this.tool_toolStrip.ResumeLayout(false);
             this.tool_toolStrip.PerformLayout();

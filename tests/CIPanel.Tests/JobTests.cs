@@ -64,7 +64,7 @@ namespace CIPanel.Tests
             {
                 string group = (string)Kinds[kind][1];
                 Assert.NotNull(host.Get<Panel>("picture_panel").BackgroundImage);
-                Assert.Equal(new[] { (string)Kinds[kind][0] }, host.Panel.m_SubPanels.Where(p => p.Visible).Select(p => p.Name));
+                Assert.Equal(new[] { host.Get<Panel>((string)Kinds[kind][0]) }, host.Panel.m_SubPanels.Where(p => p.Visible));
                 Assert.True((bool)host.Config(group, "bEnable"));
                 Assert.Equal(new[] { "Dev1/ctr0", kind, "SIM" }, new[] { host.Panel.CIChannelConfig.channelName, host.Panel.CIChannelConfig.channelAnotherName, host.Panel.CIChannelConfig.devTypeChannel });
                 foreach (string[] setting in (string[][])Kinds[kind][2])
@@ -303,7 +303,7 @@ namespace CIPanel.Tests
                 host.Click("半周期ToolStripMenuItem");
                 ChooseInPicker("Dev1/ctr1");
 
-                Assert.Equal(new[] { "panel_semi" }, host.Panel.m_SubPanels.Where(p => p.Visible).Select(p => p.Name));
+                Assert.Equal(new[] { host.Get<Panel>("panel_semi") }, host.Panel.m_SubPanels.Where(p => p.Visible));
                 Assert.True((bool)host.Config("semiperiodParam", "bEnable"));
                 Assert.Equal(10.0, host.Config("semiperiodParam", "maxVal"));
                 Assert.Equal("Dev1/ctr1", host.Panel.CIChannelConfig.channelName);
@@ -364,7 +364,7 @@ namespace CIPanel.Tests
                 ClickInChannelList(host, "m_foldMenuItem");
                 Assert.DoesNotContain(host.Panel.m_SubPanels, p => p.Visible);
                 ClickInChannelList(host, "m_foldMenuItem");
-                Assert.Equal(new[] { "panel_semi" }, host.Panel.m_SubPanels.Where(p => p.Visible).Select(p => p.Name));
+                Assert.Equal(new[] { host.Get<Panel>("panel_semi") }, host.Panel.m_SubPanels.Where(p => p.Visible));
             }
         }
 
