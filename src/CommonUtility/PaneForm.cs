@@ -51,6 +51,7 @@ namespace CommonUtility
         private bool m_bFloat = false;      // 是否悬浮
         private bool m_bFolded = false;     // 是否折叠
         private int m_openHeight;           // 折叠前窗体高度
+        private bool m_handleTopLevel;      // 句柄创建时是否为顶层窗体
 
         /// <summary>
         /// 构造函数
@@ -122,6 +123,39 @@ namespace CommonUtility
                         float_button_Click(m_floatButton, EventArgs.Empty);
                     }
                 }));
+            }
+        }
+
+        /// <summary>
+        /// 记录句柄创建时是否为顶层窗体
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            m_handleTopLevel = this.TopLevel;
+            base.OnHandleCreated(e);
+        }
+
+        /// <summary>
+        /// 悬浮/停靠后显示。Mono设为顶层时先显示窗体后才成为顶层，此时既无父控件又非顶层，不显示，待Show()再显示；
+        /// Mono改变TopLevel时不重建句柄，悬浮的窗体仍是原来的子窗口，屏幕上看不到，故显示后按新的TopLevel重建句柄，位置不变；
+        /// 句柄重建后文本框不随窗体布局，故显示后重新布局
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (value && this.IsHandleCreated && this.Parent == null && !this.TopLevel)
+            {
+                return;
+            }
+            Point location = this.Location;
+            base.SetVisibleCore(value);
+            if (value && this.TopLevel != m_handleTopLevel)
+            {
+                RecreateHandle();
+                this.Location = location;
+            }
+            if (value)
+            {
+                PerformLayout();
             }
         }
 

@@ -388,12 +388,21 @@ namespace CIPanel.Tests
                 helpFold.PerformClick();
                 Assert.Equal(open, panes.SplitterDistance);
 
+                TextBox text = (TextBox)PanelHost.Field(help, "m_textBox");
                 helpFloat.PerformClick();
                 Assert.True(help.TopLevel && help.Visible);
+                Assert.True(PanelHost.Viewable(help));
+                Assert.Equal(help.ClientSize.Height - 25, text.Height);
                 Assert.True(panes.Panel1Collapsed);
+                helpFold.PerformClick();
+                Assert.Equal(25, help.ClientSize.Height);
+                helpFold.PerformClick();
+                Assert.Equal(help.ClientSize.Height - 25, text.Height);
                 helpFloat.PerformClick();
                 Assert.False(help.TopLevel);
                 Assert.Same(panes.Panel1, help.Parent);
+                Assert.True(PanelHost.Viewable(help));
+                Assert.Equal(panes.Panel1.Height - 25, text.Height);
 
                 FormTip tip = host.Get<FormTip>("m_HelpTip");
                 ((Button)PanelHost.Field(tip, "m_foldButton")).PerformClick();

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using ArtTechnology.ArtDAQ;
@@ -120,6 +121,27 @@ namespace CIPanel.Tests
             Pump(() => !Sampling);
             DateTime end = DateTime.Now.AddMilliseconds(500);
             Pump(() => DateTime.Now > end);
+        }
+
+        [DllImport("libX11.so.6")]
+        static extern int XGetWindowAttributes(IntPtr display, IntPtr window, IntPtr attributes);
+
+        /// <summary>Whether the control's X window is shown on the screen: its XWindowAttributes.map_state
+        /// (offset 92 on x86_64) is IsViewable (2), the window and all its ancestors mapped.</summary>
+        public static bool Viewable(Control control)
+        {
+            IntPtr display = (IntPtr)Type.GetType("System.Windows.Forms.XplatUIX11, System.Windows.Forms")
+                .GetField("DisplayHandle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            IntPtr attributes = Marshal.AllocHGlobal(256);
+            try
+            {
+                XGetWindowAttributes(display, control.Handle, attributes);
+                return Marshal.ReadInt32(attributes, 92) == 2;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(attributes);
+            }
         }
 
         public static T OpenForm<T>() where T : Form
