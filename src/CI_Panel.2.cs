@@ -384,6 +384,17 @@ namespace CIPanel
                 }
             }
         }
+        // 文本不是有效数字时（如清空或未输完）保留原值
+        private static double ParseOr(string text, double previous)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value : previous;
+        }
+        private static uint ParseOr(string text, uint previous)
+        {
+            uint value;
+            return uint.TryParse(text, out value) ? value : previous;
+        }
         private void AngEncoderCtrl_TextChanged(object sender, EventArgs e)
         {
             m_channelChanged = true;
@@ -394,10 +405,10 @@ namespace CIPanel
                     switch (i)
                     {
                         case 0:
-                            m_ChannelConfig.angEncoderParam.pulsePerRev = Convert.ToUInt32(pulsePerRev_Ang_textBox.Text);
+                            m_ChannelConfig.angEncoderParam.pulsePerRev = ParseOr(pulsePerRev_Ang_textBox.Text, m_ChannelConfig.angEncoderParam.pulsePerRev);
                             break;
                         case 1:
-                            m_ChannelConfig.angEncoderParam.initAngle = Convert.ToDouble(initAngle_Ang_textBox.Text);
+                            m_ChannelConfig.angEncoderParam.initAngle = ParseOr(initAngle_Ang_textBox.Text, m_ChannelConfig.angEncoderParam.initAngle);
 
                             break;
                         case 2:
@@ -416,7 +427,7 @@ namespace CIPanel
                             }
                             break;
                         case 3:
-                            m_ChannelConfig.angEncoderParam.ZidxVal = Convert.ToDouble(zValue_Ang_textBox.Text);
+                            m_ChannelConfig.angEncoderParam.ZidxVal = ParseOr(zValue_Ang_textBox.Text, m_ChannelConfig.angEncoderParam.ZidxVal);
                             break;
                         case 4:
                             switch (zPhase_Ang_comboBox.SelectedIndex)
@@ -471,10 +482,10 @@ namespace CIPanel
                     switch (i)
                     {
                         case 0:
-                            m_ChannelConfig.lineEncoderParam.initialPos = Convert.ToDouble(initPosition_line_textBox.Text);
+                            m_ChannelConfig.lineEncoderParam.initialPos = ParseOr(initPosition_line_textBox.Text, m_ChannelConfig.lineEncoderParam.initialPos);
                             break;
                         case 1:
-                            m_ChannelConfig.lineEncoderParam.distPerPulse = Convert.ToDouble(interval_line_textBox.Text);
+                            m_ChannelConfig.lineEncoderParam.distPerPulse = ParseOr(interval_line_textBox.Text, m_ChannelConfig.lineEncoderParam.distPerPulse);
                             break;
                         case 2:
                             switch (unit_line_comboBox.SelectedIndex)
@@ -491,7 +502,7 @@ namespace CIPanel
                             }
                             break;
                         case 3:
-                            m_ChannelConfig.lineEncoderParam.ZidxVal = Convert.ToDouble(initValue_line_textBox.Text);
+                            m_ChannelConfig.lineEncoderParam.ZidxVal = ParseOr(initValue_line_textBox.Text, m_ChannelConfig.lineEncoderParam.ZidxVal);
                             break;
                         case 4:
                             switch (phase_line_comboBox.SelectedIndex)
@@ -546,10 +557,10 @@ namespace CIPanel
                     switch (i)
                     {
                         case 0:
-                            m_ChannelConfig.twoEdgeSepParam.maxVal = Convert.ToDouble(maxValue_twoEdge_textBox.Text);
+                            m_ChannelConfig.twoEdgeSepParam.maxVal = ParseOr(maxValue_twoEdge_textBox.Text, m_ChannelConfig.twoEdgeSepParam.maxVal);
                             break;
                         case 1:
-                            m_ChannelConfig.twoEdgeSepParam.minVal = Convert.ToDouble(minValue_twoEdge_textBox.Text);
+                            m_ChannelConfig.twoEdgeSepParam.minVal = ParseOr(minValue_twoEdge_textBox.Text, m_ChannelConfig.twoEdgeSepParam.minVal);
                             break;
                         case 2:
                             m_ChannelConfig.twoEdgeSepParam.unit = unit_twoEdge_comboBox.SelectedIndex == 0 ? CITwoEdgeSeparationUnits.Seconds : CITwoEdgeSeparationUnits.Ticks;
@@ -572,17 +583,17 @@ namespace CIPanel
                 m_channelChanged = true;
             }
 
-            for (int i = 0; i < m_lineEncoderCtr.Length; i++)
+            for (int i = 0; i < m_semiPeriodCtr.Length; i++)
             {
                 if (sender.Equals(m_semiPeriodCtr[i]))
                 {
                     switch (i)
                     {
                         case 0:
-                            m_ChannelConfig.semiperiodParam.maxVal = Convert.ToDouble(maxValue_semi_textBox.Text);
+                            m_ChannelConfig.semiperiodParam.maxVal = ParseOr(maxValue_semi_textBox.Text, m_ChannelConfig.semiperiodParam.maxVal);
                             break;
                         case 1:
-                            m_ChannelConfig.semiperiodParam.minVal = Convert.ToDouble(minValue_semi_textBox.Text);
+                            m_ChannelConfig.semiperiodParam.minVal = ParseOr(minValue_semi_textBox.Text, m_ChannelConfig.semiperiodParam.minVal);
                             break;
                         case 2:
                             m_ChannelConfig.semiperiodParam.unit = unit_semi_comboBox.SelectedIndex == 0 ? CISemiPeriodUnits.Seconds : CISemiPeriodUnits.Ticks;
@@ -609,7 +620,7 @@ namespace CIPanel
                             m_ChannelConfig.countEdgeParam.countEdge = counterEdge_comboBox.SelectedIndex == 0 ? CICountEdgesActiveEdge.Rising : CICountEdgesActiveEdge.Falling;
                             break;
                         case 1:
-                            m_ChannelConfig.countEdgeParam.initVal = Convert.ToUInt32(initValue_textBox.Text);
+                            m_ChannelConfig.countEdgeParam.initVal = ParseOr(initValue_textBox.Text, m_ChannelConfig.countEdgeParam.initVal);
                             break;
                         case 2:
                             switch (counterDir_comboBox.SelectedIndex)
@@ -645,10 +656,10 @@ namespace CIPanel
                     switch (i)
                     {
                         case 0:
-                            m_ChannelConfig.freqParam.maxVal = Convert.ToDouble(maxVal_freq_textBox.Text);
+                            m_ChannelConfig.freqParam.maxVal = ParseOr(maxVal_freq_textBox.Text, m_ChannelConfig.freqParam.maxVal);
                             break;
                         case 1:
-                            m_ChannelConfig.freqParam.minVal = Convert.ToDouble(minVal_freq_textBox.Text);
+                            m_ChannelConfig.freqParam.minVal = ParseOr(minVal_freq_textBox.Text, m_ChannelConfig.freqParam.minVal);
                             break;
                         case 2:
                             m_ChannelConfig.freqParam.units = unit_freq_comboBox.SelectedIndex == 0 ? CIFrequencyUnits.Hertz : CIFrequencyUnits.Ticks;
@@ -657,7 +668,7 @@ namespace CIPanel
                             m_ChannelConfig.freqParam.startEdge = startEdge_freq_comboBox.SelectedIndex == 0 ? CIFrequencyStartingEdge.Rising : CIFrequencyStartingEdge.Falling;
                             break;
                         case 4:
-                            m_ChannelConfig.freqParam.measTime = Convert.ToDouble(measTime_freq_textBox.Text);
+                            m_ChannelConfig.freqParam.measTime = ParseOr(measTime_freq_textBox.Text, m_ChannelConfig.freqParam.measTime);
                             break;
                         case 5:
                             switch (measType_freq_comboBox.SelectedIndex)
@@ -680,7 +691,7 @@ namespace CIPanel
                             }
                             break;
                         case 6:
-                            m_ChannelConfig.freqParam.divisor = Convert.ToUInt32(divisor_textBox.Text);
+                            m_ChannelConfig.freqParam.divisor = ParseOr(divisor_textBox.Text, m_ChannelConfig.freqParam.divisor);
                             break;
                     }
                     break;
@@ -697,10 +708,10 @@ namespace CIPanel
                     switch (i)
                     {
                         case 0:
-                            m_ChannelConfig.pulseParam.maxVal = Convert.ToDouble(maxValue_pulseWidth_textBox.Text);
+                            m_ChannelConfig.pulseParam.maxVal = ParseOr(maxValue_pulseWidth_textBox.Text, m_ChannelConfig.pulseParam.maxVal);
                             break;
                         case 1:
-                            m_ChannelConfig.pulseParam.minVal = Convert.ToDouble(minValue_pulseWidth_textBox.Text);
+                            m_ChannelConfig.pulseParam.minVal = ParseOr(minValue_pulseWidth_textBox.Text, m_ChannelConfig.pulseParam.minVal);
                             break;
                         case 2:
                             m_ChannelConfig.pulseParam.unit = CIPulseTimeUnits.Seconds;

@@ -127,6 +127,8 @@ namespace CIPanel.Tests
                     {
                         control.Text = "7";
                         Assert.Equal(Convert.ChangeType(7, type), host.Config(group, setting[1]));
+                        control.Text = "";
+                        Assert.Equal(Convert.ChangeType(7, type), host.Config(group, setting[1]));
                     }
                 }
             }
