@@ -185,9 +185,9 @@ namespace CIPanel
                     run_toolStripButton.Text = "停止";
                     abort_ToolStripMenuItem.Enabled = true;
                     // Every start makes a new thread. It ends by itself when its single read or
-                    // loop finishes, and nothing here waits for it.
-                    System.Threading.Thread t = new System.Threading.Thread(ThreadReadData);
-                    t.Start(); 
+                    // loop finishes; only CIPanel_PanelClosing waits for it.
+                    m_readThread = new System.Threading.Thread(ThreadReadData);
+                    m_readThread.Start(); 
                 }
                 else
                 {
@@ -801,13 +801,17 @@ namespace CIPanel
         {
             if (m_sampling)
             {
-                // Goes through the run handler; with no pending change this turns m_sampling to
-                // false and sets m_release.
-                run_toolStripButton_ButtonClick(run_toolStripButton, null);
+                // Clears m_sampling and sets m_release, as abort does, so the reader's loop ends
+                // after its current read and the reader stops and clears its task itself.
+                ResetButtonStatus(run_toolStripButton);
+            }
+            // 等待读取线程结束；其间处理它发回界面线程的Invoke
+            while (m_readThread != null && !m_readThread.Join(10))
+            {
+                Application.DoEvents();
             }
             if (daqTask!=null)
             {
-                // Clears the task even if the reader thread has not yet reached its own Stop.
                 daqTask.TaskAction.Clear(); // 清除任务
             }
         }

@@ -401,6 +401,7 @@ namespace CIPanel
         bool m_sampling = false;
         bool m_channelChanged = false;
         bool m_paramChanged = false;
+        System.Threading.Thread m_readThread;      //读取线程
 
 
         /// <summary>

@@ -468,6 +468,7 @@ namespace CIPanel.Tests
                 host.Run();
                 PanelHost.Pump(() => host.Cells()[0] != "");
                 host.Panel.CIPanel_PanelClosing();
+                Assert.False(host.Get<bool>("m_start"));    // the reader has ended its read and stopped its task
                 Assert.False(host.Sampling);
                 Assert.Equal("运行", host.RunText);
                 host.WaitIdle();
