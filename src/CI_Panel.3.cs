@@ -381,13 +381,14 @@ namespace CIPanel
             catch (Exception ex)
             {
                 // The exception is rethrown, so ThreadReadData stops before timing and Start and
-                // shows the device's message. Setting daqTask to null makes the next
-                // ThreadReadData build a new task through its null check.
+                // shows the device's message. The half-built task is cleared, and setting daqTask
+                // to null makes the next ThreadReadData build a new task through its null check.
                 this.Invoke(m_ShowErrorDelegate, new object[] { ex.ToString() });
 
                 // 重置按钮状态
                 tool_toolStrip.Invoke(new Action<ToolStripSplitButton>(ResetButtonStatus), new object[] { run_toolStripButton });
 
+                taskHandle.TaskAction.Clear();  // 清除未建成的任务
                 daqTask = null;
                 throw;
             }
