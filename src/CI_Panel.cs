@@ -740,7 +740,7 @@ namespace CIPanel
 
             m_HelpUpFrm.FormBorderStyle = FormBorderStyle.Sizable;
             m_HelpUpFrm.Dock = DockStyle.None;
-            m_HelpUpFrm.Location = new Point(this.Location.X + m_FrmWidth / 2 - m_FrmHelpWidth / 2, this.Location.Y + m_FrmHeight / 2 - m_FrmHelpHeight / 2);
+            m_HelpUpFrm.Location = new Point(this.PointToScreen(Point.Empty).X + m_FrmWidth / 2 - m_FrmHelpWidth / 2, this.PointToScreen(Point.Empty).Y + m_FrmHeight / 2 - m_FrmHelpHeight / 2);
 
             m_HelpUpFrm.TopLevel = true;
             m_HelpUpFrm.Show();
@@ -775,7 +775,7 @@ namespace CIPanel
 
             m_HelpTip.FormBorderStyle = FormBorderStyle.Sizable;
             m_HelpTip.Dock = DockStyle.None;
-            m_HelpTip.Location = new Point(this.Location.X + m_FrmWidth / 2 - m_FrmTipWidth / 2, this.Location.Y + m_FrmHeight / 2 - m_FrmTipHeight / 2);
+            m_HelpTip.Location = new Point(this.PointToScreen(Point.Empty).X + m_FrmWidth / 2 - m_FrmTipWidth / 2, this.PointToScreen(Point.Empty).Y + m_FrmHeight / 2 - m_FrmTipHeight / 2);
 
             m_HelpTip.TopLevel = true;
             m_HelpTip.Show();
