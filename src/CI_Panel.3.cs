@@ -679,16 +679,15 @@ namespace CIPanel
         // 样本长度改变
         private void samplePerChan_textBox_TextChanged(object sender, EventArgs e)
         {
-            // The flag is set even when parsing fails. Unparsable text leaves the previous length
-            // in place.
+            // The flag is set even when parsing fails. Unparsable text, or a negative number such
+            // as "-5", leaves the previous length in place.
             m_paramChanged = true;
             int samplePerChan;
-            if (!int.TryParse(textBox_samplelen.Text, out samplePerChan))
+            if (!int.TryParse(textBox_samplelen.Text, out samplePerChan) || samplePerChan < 0)
             {
                 return;
             }
-            // A negative number such as "-5" parses and is stored, then Convert.ToUInt32 throws
-            // OverflowException. A length of 0 gives empty read buffers.
+            // A length of 0 gives empty read buffers.
             m_sampParam.samplePerChan = samplePerChan;
             DataArray_textBoxArray.Dimension = Convert.ToUInt32(m_sampParam.samplePerChan);
             DataArray_textBoxArray1.Dimension = Convert.ToUInt32(m_sampParam.samplePerChan);

@@ -89,6 +89,7 @@ namespace CIPanel.Tests
             using (PanelHost host = new PanelHost("频率"))
             {
                 host.Text("textBox_samplelen", "abc");
+                host.Text("textBox_samplelen", "-5");
                 host.Text("textBox_samplerate", "x");
                 Assert.Equal(100, host.Panel.CISampleParam.samplePerChan);
                 Assert.Equal(1000.0, host.Panel.CISampleParam.sampleRate);
