@@ -25,7 +25,7 @@ namespace CIPanel
             List<string> taskNames = new List<string>();
             List<DeviceAttribute> deviceAttributesList = new List<DeviceAttribute>();
             GetProDeviceNameList(out taskNames, out deviceAttributesList);
-            m_ModifyChanFrm = new ModifyChannelToTaskForm(8, taskNames,m_channelNames,deviceAttributesList);
+            m_ModifyChanFrm = new ModifyChannelToTaskForm(TaskType.COUNTER_COUNTEDGES, taskNames,m_channelNames,deviceAttributesList);
             m_ModifyChanFrm.ModifyChannelNamesDelegate += ModifyChannelNamesToList;
             m_ModifyChanFrm.ChannelType = m_channelType;
             m_ModifyChanFrm.SetOldChannelName(oldChannelNames);
@@ -136,7 +136,7 @@ namespace CIPanel
                     picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.边沿计数);
                   
                     
-                    m_channelType = 8;
+                    m_channelType = TaskType.COUNTER_COUNTEDGES;
                    
                     text0_label.Text = "计数值";
                     DataArray_textBoxArray1.Visible = false;
@@ -155,7 +155,7 @@ namespace CIPanel
                 case "频率":
                     picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.频率测量);
                    
-                    m_channelType = 9;
+                    m_channelType = TaskType.COUNTER_FREQ;
                     
                     text0_label.Text = "频率";
                     DataArray_textBoxArray1.Visible = false;
@@ -183,7 +183,7 @@ namespace CIPanel
                 case "脉冲宽度":
                     picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.脉冲宽度测量);
                     
-                    m_channelType = 13;
+                    m_channelType = TaskType.COUNTER_PULSE;
                     
                     text0_label.Text = "高电平时间";
                     DataArray_textBoxArray1.Visible = true;
@@ -204,7 +204,7 @@ namespace CIPanel
                 case "线位置":
                     picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.线位置测量);
                   
-                    m_channelType = 14;
+                    m_channelType = TaskType.COUNTER_LINENCODER;
                  
                     text0_label.Text = "线位置";
                     DataArray_textBoxArray1.Visible = false;
@@ -231,7 +231,7 @@ namespace CIPanel
                     m_ChannelConfig.lineEncoderParam.encodingType = CIEncoderDecodingType.X1;
                     break;
                 case "角度位置":
-                    m_channelType = 15;
+                    m_channelType = TaskType.COUNTER_ANGENCODER;
                     picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.角度测量);
                     
                    
@@ -261,7 +261,7 @@ namespace CIPanel
                 case "两边沿间隔":
                     picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.两边沿间隔测量);
                    
-                    m_channelType = 12;
+                    m_channelType = TaskType.COUNTER_TWOEDGESEP;
                     
                     text0_label.Text = "间隔时间";
                     DataArray_textBoxArray1.Visible = false;
@@ -286,7 +286,7 @@ namespace CIPanel
                 case "半周期":
                     picture_panel.BackgroundImage = new System.Drawing.Bitmap(CIPanel.Properties.Resources.半周期测量);
                     
-                    m_channelType = 11;
+                    m_channelType = TaskType.COUNTER_PERIOD;
                   
                     text0_label.Text = "半周期";
                     DataArray_textBoxArray1.Visible = false;
@@ -746,9 +746,9 @@ namespace CIPanel
 
 
           
-            m_ModifyChanFrm = new ModifyChannelToTaskForm(8,taskNames,m_channelNames,deviceAttributesList);
+            m_ModifyChanFrm = new ModifyChannelToTaskForm(TaskType.COUNTER_COUNTEDGES,taskNames,m_channelNames,deviceAttributesList);
             m_ModifyChanFrm.ModifyChannelNamesDelegate += ModifyChannelNamesToList;
-            m_ModifyChanFrm.ChannelType = 8;
+            m_ModifyChanFrm.ChannelType = TaskType.COUNTER_COUNTEDGES;
             List<string> temp = new List<string>();
             temp.Add(m_ChannelConfig.channelName);
             m_ModifyChanFrm.SetOldChannelName(temp);

@@ -585,7 +585,7 @@ namespace CIPanel
 
             HelpFormShowOrNot();
 
-            m_ModifyChanFrm = new ModifyChannelToTaskForm(8, m_deviceNames, m_channelNames, m_deviceAttribute);
+            m_ModifyChanFrm = new ModifyChannelToTaskForm(TaskType.COUNTER_COUNTEDGES, m_deviceNames, m_channelNames, m_deviceAttribute);
             m_ModifyChanFrm.ModifyChannelNamesDelegate += ModifyChannelNamesToList;
 
 

@@ -29,8 +29,6 @@ namespace CommonUtility
         /// </summary>
         public event ModifyChannelNames ModifyChannelNamesDelegate;
 
-        private const int COUNTER_COUNTEDGES = 8;      // 边沿计数（面板直接传入8）
-
         private int m_channelType;                      // 任务类型代码
         private List<string> m_deviceNames;             // 设备名，如"Dev1(SIM)"
         private List<string> m_channelNames;            // 任务中已有的通道名
@@ -141,7 +139,7 @@ namespace CommonUtility
             switch (taskType)
             {
                 case TaskType.AI_VOLTAGE: return "电压";
-                case COUNTER_COUNTEDGES: return "边沿计数";
+                case TaskType.COUNTER_COUNTEDGES: return "边沿计数";
                 case TaskType.COUNTER_FREQ: return "频率";
                 case TaskType.COUNTER_PERIOD: return "半周期";
                 case TaskType.COUNTER_TWOEDGESEP: return "两边沿间隔";

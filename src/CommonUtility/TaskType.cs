@@ -1,6 +1,6 @@
 /*
  * Task kind codes shared by the application's panels. They are plain ints because the panels
- * also pass literal codes (8 for edge counting) and their own m_channelType in the same places.
+ * also pass their own m_channelType in the same places.
  */
 namespace CommonUtility
 {
@@ -11,6 +11,8 @@ namespace CommonUtility
     {
         /// <summary>模拟输入电压</summary>
         public const int AI_VOLTAGE = 0;
+        /// <summary>计数器边沿计数</summary>
+        public const int COUNTER_COUNTEDGES = 8;
         /// <summary>计数器频率测量</summary>
         public const int COUNTER_FREQ = 9;
         /// <summary>计数器半周期测量</summary>
