@@ -49,8 +49,6 @@ namespace CIPanel
             {
                 m_channelChanged = true;
             }
-            List<string> oldNames = new List<string>();
-
             m_channelNames.Clear();
             m_channelNames.Add(newNames[0]);
 
@@ -76,14 +74,11 @@ namespace CIPanel
                 {
                     return;
                 }
-                List<int> ChannelIndex = new List<int>();
-
                 m_ChannelConfig.channelName = newNames[0];
                 m_ChannelConfig.channelAnotherName = m_str;
                 for (int i = 0; i < m_deviceNames.Count; i++)
                 {
-                    string temp11 = m_deviceNames[i].Substring(0, m_deviceNames[i].IndexOf("("));
-                    if (temp11 == newNames[0].Substring(0, newNames[0].IndexOf("/")))
+                    if (m_deviceNames[i].Substring(0, m_deviceNames[i].IndexOf("(")) == newNames[0].Substring(0, newNames[0].IndexOf("/")))
                     {
                         m_ChannelConfig.devTypeChannel = m_deviceNames[i].Substring(m_deviceNames[i].IndexOf("(") + 1, m_deviceNames[i].IndexOf(")") - m_deviceNames[i].IndexOf("(") - 1);
                     }
@@ -126,8 +121,7 @@ namespace CIPanel
         private void TaskTypeChangeConfig()
         {
             m_ChannelConfig = new CI_ChannelConfig_Paras();
-            string[] temp = new string[DataArray_textBoxArray.Dimension];
-            DataArray_textBoxArray.SetValues(temp);
+            DataArray_textBoxArray.SetValues(new string[DataArray_textBoxArray.Dimension]);
           
             switch (m_str)
             {
@@ -325,7 +319,7 @@ namespace CIPanel
             string[] temp1 = new string[2] { "N采样", "连续采样" };
             for (i = 0; i < temp1.Length; i++)
             {
-                if (((long)m_deviceAttribute[m_deviceID].nSampleMode[4] & (1 << i)) == (1 << i))
+                if ((m_deviceAttribute[m_deviceID].nSampleMode[4] & (1 << i)) == (1 << i))
                 {
                     sampleMode_comboBox.Items.Add(temp1[i]);
                 }
@@ -356,12 +350,11 @@ namespace CIPanel
         }
         private void RefreshClockSource()
         {
-            string[] values = new string[] { "PFI", "PXITrig","RTSI" };
             int[] valuesIndex = new int[] { 5, 7, 11 };
             sampClk_comboBox.Items.Clear();
             for (int i = 0; i < 3; i++)
             {
-                if (((long)m_deviceAttribute[m_deviceID].nSupportTerm & (1 << valuesIndex[i])) == (1 << valuesIndex[i]))
+                if ((m_deviceAttribute[m_deviceID].nSupportTerm & (1 << valuesIndex[i])) == (1 << valuesIndex[i]))
                 {
                     switch (i)
                     {

@@ -755,12 +755,11 @@ namespace CIPanel
         // 报错信息显示按钮
         private void button_displayError_Click(object sender, EventArgs e)
         {
-            Point LoacltedPoint = new Point(panel_chan.Left, panel_chan.Top);
-            Point ParentLocated = this.PointToScreen(LoacltedPoint);
+            Point panelLocation = this.PointToScreen(new Point(panel_chan.Left, panel_chan.Top));
             CommonUtility.FormErrorDisplay frmDisplayError = new CommonUtility.FormErrorDisplay(m_errorMessage);
             // Centres the error form over panel_chan in screen coordinates; e.g. a panel 400 wide
             // and a form 300 wide give an offset of 50.
-            frmDisplayError.Location = new Point(ParentLocated.X + (panel_chan.Width-frmDisplayError.Width)/2, ParentLocated.Y + (panel_chan.Height - frmDisplayError.Height) / 2);
+            frmDisplayError.Location = new Point(panelLocation.X + (panel_chan.Width-frmDisplayError.Width)/2, panelLocation.Y + (panel_chan.Height - frmDisplayError.Height) / 2);
             frmDisplayError.Show();
         }
 
