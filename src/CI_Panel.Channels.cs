@@ -22,10 +22,10 @@ namespace CIPanel
                 MessageBox.Show("无可调整通道");
                 return;
             }
-            List<string> taskNames = new List<string>();
+            List<string> deviceList = new List<string>();
             List<DeviceAttribute> deviceAttributesList = new List<DeviceAttribute>();
-            GetProDeviceNameList(out taskNames, out deviceAttributesList);
-            m_ModifyChanFrm = new ModifyChannelToTaskForm(TaskType.COUNTER_COUNTEDGES, taskNames,m_channelNames,deviceAttributesList);
+            GetProDeviceNameList(out deviceList, out deviceAttributesList);
+            m_ModifyChanFrm = new ModifyChannelToTaskForm(TaskType.COUNTER_COUNTEDGES, deviceList,m_channelNames,deviceAttributesList);
             m_ModifyChanFrm.ModifyChannelNamesDelegate += ModifyChannelNamesToList;
             m_ModifyChanFrm.ChannelType = m_channelType;
             m_ModifyChanFrm.SetOldChannelName(oldChannelNames);
@@ -316,12 +316,12 @@ namespace CIPanel
            
             sampleMode_comboBox.Items.Clear();
             sampleMode_comboBox.Items.Add("1采样(按要求)");
-            string[] temp1 = new string[2] { "N采样", "连续采样" };
-            for (i = 0; i < temp1.Length; i++)
+            string[] sampleModes = new string[2] { "N采样", "连续采样" };
+            for (i = 0; i < sampleModes.Length; i++)
             {
                 if ((m_deviceAttribute[m_deviceID].nSampleMode[4] & (1 << i)) == (1 << i))
                 {
-                    sampleMode_comboBox.Items.Add(temp1[i]);
+                    sampleMode_comboBox.Items.Add(sampleModes[i]);
                 }
             }
             sampleMode_comboBox.SelectedIndex = 0;
@@ -359,18 +359,18 @@ namespace CIPanel
                     switch (i)
                     {
                         case 0:
-                            for (int alllen = 0; alllen < m_deviceAttribute[m_deviceID].iPFINum; alllen++)
+                            for (int terminal = 0; terminal < m_deviceAttribute[m_deviceID].iPFINum; terminal++)
                             {
-                                sampClk_comboBox.Items.Add("PFI" + alllen.ToString());
+                                sampClk_comboBox.Items.Add("PFI" + terminal.ToString());
                             }
                             break;
                         case 1:
                             sampClk_comboBox.Items.Add("PXITrig");
                             break;                    
                         case 2:
-                            for (int alllen = 0; alllen < 8; alllen++)
+                            for (int terminal = 0; terminal < 8; terminal++)
                             {
-                                sampClk_comboBox.Items.Add("RTSI" + alllen.ToString());
+                                sampClk_comboBox.Items.Add("RTSI" + terminal.ToString());
                             }
                             break;                    
                     }
@@ -733,18 +733,18 @@ namespace CIPanel
         private void 边沿计数ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             
-            List<string> taskNames = new List<string>();
+            List<string> deviceList = new List<string>();
             List<DeviceAttribute> deviceAttributesList = new List<DeviceAttribute>();
-            GetProDeviceNameList(out taskNames, out deviceAttributesList);
+            GetProDeviceNameList(out deviceList, out deviceAttributesList);
 
 
           
-            m_ModifyChanFrm = new ModifyChannelToTaskForm(TaskType.COUNTER_COUNTEDGES,taskNames,m_channelNames,deviceAttributesList);
+            m_ModifyChanFrm = new ModifyChannelToTaskForm(TaskType.COUNTER_COUNTEDGES,deviceList,m_channelNames,deviceAttributesList);
             m_ModifyChanFrm.ModifyChannelNamesDelegate += ModifyChannelNamesToList;
             m_ModifyChanFrm.ChannelType = TaskType.COUNTER_COUNTEDGES;
-            List<string> temp = new List<string>();
-            temp.Add(m_ChannelConfig.channelName);
-            m_ModifyChanFrm.SetOldChannelName(temp);
+            List<string> chanName = new List<string>();
+            chanName.Add(m_ChannelConfig.channelName);
+            m_ModifyChanFrm.SetOldChannelName(chanName);
             m_ModifyChanFrm.UpdateControl();
             m_ModifyChanFrm.Show();
             m_str = "边沿计数";

@@ -154,7 +154,7 @@ namespace CIPanel
             this.label44 = new System.Windows.Forms.Label();
             this.textBox_samplerate = new System.Windows.Forms.TextBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.label42 = new System.Windows.Forms.Label();
+            this.clockType_label = new System.Windows.Forms.Label();
             this.clockType_comboBox = new System.Windows.Forms.ComboBox();
             this.label50 = new System.Windows.Forms.Label();
             this.sampClk_comboBox = new System.Windows.Forms.ComboBox();
@@ -1170,7 +1170,7 @@ namespace CIPanel
             // 
             // groupBox4
             // 
-            this.groupBox4.Controls.Add(this.label42);
+            this.groupBox4.Controls.Add(this.clockType_label);
             this.groupBox4.Controls.Add(this.clockType_comboBox);
             this.groupBox4.Controls.Add(this.label50);
             this.groupBox4.Controls.Add(this.sampClk_comboBox);
@@ -1180,10 +1180,10 @@ namespace CIPanel
             this.groupBox4.Size = new System.Drawing.Size(300, 115);
             this.groupBox4.Text = "采样时钟";
             // 
-            // label42
+            // clockType_label
             // 
-            this.label42.Location = new System.Drawing.Point(12, 23);
-            this.label42.Text = "时钟类型";
+            this.clockType_label.Location = new System.Drawing.Point(12, 23);
+            this.clockType_label.Text = "时钟类型";
             // 
             // clockType_comboBox
             // 

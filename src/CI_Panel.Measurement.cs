@@ -602,7 +602,7 @@ namespace CIPanel
                     sampEdge_comboBox.Enabled = false;
 
                     m_sampParam.clkType = 0;              // 立即同步
-                    label42.Visible= true;
+                    clockType_label.Visible= true;
 
                 }
                 else
@@ -610,14 +610,14 @@ namespace CIPanel
                     clockType_comboBox.Visible = false;
                     // Other kinds hide the choice and are fixed to SampleClock timing.
                     m_sampParam.clkType = 1;              // 外部同步
-                    label42.Visible = false;
+                    clockType_label.Visible = false;
                 }
             }
             else
             {
                 clockType_comboBox.Visible = false;
                 m_sampParam.clkType = 1;    // 外部同步
-                label42.Visible = false;
+                clockType_label.Visible = false;
             }
         }
         #endregion

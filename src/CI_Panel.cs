@@ -163,7 +163,7 @@ namespace CIPanel
         private System.Windows.Forms.Label label50;
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.ComboBox sampClk_comboBox;
-        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Label clockType_label;
         private System.Windows.Forms.ComboBox clockType_comboBox;
         private System.Windows.Forms.Label label51;
         private System.Windows.Forms.ComboBox sampEdge_comboBox;

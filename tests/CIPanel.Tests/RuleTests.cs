@@ -44,7 +44,7 @@ namespace CIPanel.Tests
                 host.Get<TabControl>("ao_tabControl").SelectedTab = host.Get<TabPage>("tabPage_clock");
                 host.Select("sampleMode_comboBox", 1);
                 Assert.Equal(offered, host.Get<ComboBox>("clockType_comboBox").Visible);
-                Assert.Equal(offered, host.Get<Label>("label42").Visible);
+                Assert.Equal(offered, host.Get<Label>("clockType_label").Visible);
                 Assert.Equal(offered ? 0 : 1, host.Panel.CISampleParam.clkType);
                 Assert.Equal(!offered, host.Get<ComboBox>("sampClk_comboBox").Enabled);
 
