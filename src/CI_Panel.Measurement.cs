@@ -247,7 +247,7 @@ namespace CIPanel
             // task, reads until the loop ends, then stops and possibly clears the task.
             try
             {
-                #region 创建AI任务
+                #region 创建CI任务
                 // A new task is needed on the first run, or after a stop, abort or error has set
                 // m_release.
                 if (daqTask == null||m_release)
@@ -352,7 +352,7 @@ namespace CIPanel
             try
             {
                 // m_str picks the channel kind, and text that matches no case creates no channel.
-                // The "边沿计数" branch reads countEdgeParam; no menu handler here sets that text.
+                // The "边沿计数" branch reads countEdgeParam; the edge-count menu handler sets that text.
                 switch (m_str)
                 {
                     case "边沿计数":

@@ -30,7 +30,7 @@ namespace CIPanel
         private int m_FrmTipHeight;          //计数器输入提示窗口高 
 
 
-        //两个边沿间隔测量用于判断最大最小值类型
+        //测量类型（如"频率"），决定创建的通道、读取方式和显示的子面板
         public string m_str;
 
         /////////定义一些常用的控件数组
