@@ -740,7 +740,8 @@ namespace CIPanel
 
             m_HelpUpFrm.FormBorderStyle = FormBorderStyle.Sizable;
             m_HelpUpFrm.Dock = DockStyle.None;
-            m_HelpUpFrm.Location = new Point(this.PointToScreen(Point.Empty).X + m_FrmWidth / 2 - m_FrmHelpWidth / 2, this.PointToScreen(Point.Empty).Y + m_FrmHeight / 2 - m_FrmHelpHeight / 2);
+            Point origin = this.PointToScreen(Point.Empty);
+            m_HelpUpFrm.Location = new Point(origin.X + m_FrmWidth / 2 - m_FrmHelpWidth / 2, origin.Y + m_FrmHeight / 2 - m_FrmHelpHeight / 2);
 
             m_HelpUpFrm.TopLevel = true;
             m_HelpUpFrm.Show();
@@ -775,7 +776,8 @@ namespace CIPanel
 
             m_HelpTip.FormBorderStyle = FormBorderStyle.Sizable;
             m_HelpTip.Dock = DockStyle.None;
-            m_HelpTip.Location = new Point(this.PointToScreen(Point.Empty).X + m_FrmWidth / 2 - m_FrmTipWidth / 2, this.PointToScreen(Point.Empty).Y + m_FrmHeight / 2 - m_FrmTipHeight / 2);
+            Point origin = this.PointToScreen(Point.Empty);
+            m_HelpTip.Location = new Point(origin.X + m_FrmWidth / 2 - m_FrmTipWidth / 2, origin.Y + m_FrmHeight / 2 - m_FrmTipHeight / 2);
 
             m_HelpTip.TopLevel = true;
             m_HelpTip.Show();
